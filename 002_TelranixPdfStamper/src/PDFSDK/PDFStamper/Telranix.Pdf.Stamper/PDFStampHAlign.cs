@@ -1,0 +1,8 @@
+namespace Telranix.Pdf {
+public enum PDFStampHAlign {
+  kPDFStampHAlignLeft = -1,
+  kPDFStampHAlignCenter,
+  kPDFStampHAlignRight
+}
+
+}

@@ -1,0 +1,8 @@
+namespace Telranix.Pdf {
+public enum PDFStampSizeMode {
+  kPDFStampSizeRelative = 1,
+  kPDFStampSizeAbsolute,
+  kPDFStampSizeFontSize
+}
+
+}

@@ -1,0 +1,8 @@
+namespace Telranix.Pdf {
+public enum PDFStampTextAlign {
+  kPDFStampTextAlignLeft = -1,
+  kPDFStampTextAlignCenter,
+  kPDFStampTextAlignRight
+}
+
+}

@@ -1,0 +1,8 @@
+namespace Telranix.Pdf {
+public enum PDFStampVAlign {
+  kPDFStampVAlignBottom = -1,
+  kPDFStampVAlignCenter,
+  kPDFStampVAlignTop
+}
+
+}

@@ -1,0 +1,7 @@
+namespace Telranix.Pdf
+{
+public class pdftextedit {
+  public pdftextedit() {
+  }
+}
+}

@@ -1,0 +1,10 @@
+namespace Telranix.Pdf {
+
+public enum PDTAlignment {
+  kPDTAlignmentLeft,
+  kPDTAlignmentRight,
+  kPDTAlignmentCentered,
+  kPDTAlignmentJustify
+}
+
+}

@@ -1,0 +1,9 @@
+namespace Telranix.Pdf {
+
+public enum PDTEscapement {
+  kPDTEscapementNone,
+  kPDTEscapementSubscript,
+  kPDTEscapementSuperscript
+}
+
+}

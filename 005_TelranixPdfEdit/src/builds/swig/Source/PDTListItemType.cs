@@ -1,0 +1,10 @@
+namespace Telranix.Pdf {
+
+public enum PDTListItemType {
+  kPDTListItemNone,
+  kPDTListItemFirst,
+  kPDTListItemNext,
+  kPDTListItemContinue
+}
+
+}

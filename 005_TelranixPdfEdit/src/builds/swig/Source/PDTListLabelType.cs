@@ -1,0 +1,12 @@
+namespace Telranix.Pdf {
+
+public enum PDTListLabelType {
+  kPDTListLabelBullet,
+  kPDTListLabelDecimal,
+  kPDTListLabelRomanSmall,
+  kPDTListLabelRomanCapital,
+  kPDTListLabelLetterSmall,
+  kPDTListLabelLetterCapital
+}
+
+}

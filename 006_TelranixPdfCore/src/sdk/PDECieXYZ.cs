@@ -1,0 +1,95 @@
+namespace Telranix.Pdf {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class PDECieXYZ : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal PDECieXYZ(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(PDECieXYZ obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  internal static HandleRef swigRelease(PDECieXYZ obj) {
+    if (obj != null) {
+      if (!obj.swigCMemOwn)
+        throw new ApplicationException("Cannot release ownership as memory is not owned");
+      HandleRef ptr = obj.swigCPtr;
+      obj.swigCMemOwn = false;
+      obj.Dispose();
+      return ptr;
+    } else {
+      return new HandleRef(null, IntPtr.Zero);
+    }
+  }
+
+  ~PDECieXYZ() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          pdfcorePINVOKE.delete_PDECieXYZ(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public float x { 
+    set {
+      pdfcorePINVOKE.PDECieXYZ_x_set(swigCPtr, value);
+      if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+    } 
+    get {
+      float ret = pdfcorePINVOKE.PDECieXYZ_x_get(swigCPtr);
+      if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
+  
+  public float y { 
+    set {
+      pdfcorePINVOKE.PDECieXYZ_y_set(swigCPtr, value);
+      if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+    } 
+    get {
+      float ret = pdfcorePINVOKE.PDECieXYZ_y_get(swigCPtr);
+      if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
+  
+  public float z { 
+    set {
+      pdfcorePINVOKE.PDECieXYZ_z_set(swigCPtr, value);
+      if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+    } 
+    get {
+      float ret = pdfcorePINVOKE.PDECieXYZ_z_get(swigCPtr);
+      if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+      return ret;
+    } 
+  }
+  
+  public PDECieXYZ() : this(pdfcorePINVOKE.new_PDECieXYZ(), true) {
+    if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+}
+
+}
