@@ -1,7 +1,7 @@
 namespace Telranix.Pdf {
 using System;
 using System.Runtime.InteropServices;
-using pdfcore;
+using static Telranix.Pdf.pdfcore;
 
 public class LTVHandler : IDisposable {
   private HandleRef swigCPtr;

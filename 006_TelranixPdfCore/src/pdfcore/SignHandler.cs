@@ -74,7 +74,7 @@ public class SignHandler : IDisposable {
   }
 
   public virtual unsafe byte[] Sign(ReadOnlySpan<byte> data) {
-  fixed (byte *p = &data.GetPinnableReference()) { global::pdfcore.MarshalBuffer data_marshaledbuffer = new global::pdfcore.MarshalBuffer((IntPtr)p, (uint)data.Length);
+  fixed (byte *p = &data.GetPinnableReference()) { pdfcore.MarshalBuffer data_marshaledbuffer = new pdfcore.MarshalBuffer((IntPtr)p, (uint)data.Length);
     IntPtr cPtr = pdfcorePINVOKE.SignHandler_Sign(swigCPtr, data_marshaledbuffer);
     if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
     byte[] ret = pdfcorePINVOKE.SWIG_vector_bytes_out_to_array(cPtr);
@@ -150,7 +150,7 @@ public class SignHandler : IDisposable {
     return EstimateMaxSize();
   }
 
-  private IntPtr SwigDirectorMethodSign(global::pdfcore.MarshalBuffer data) {
+  private IntPtr SwigDirectorMethodSign(pdfcore.MarshalBuffer data) {
     return pdfcorePINVOKE.SWIG_csharp_bytes_to_c(Sign(data.AsReadOnlySpan<byte>()));
   }
 
@@ -160,7 +160,7 @@ public class SignHandler : IDisposable {
   public delegate uint SwigDelegateSignHandler_3();
   public delegate IntPtr SwigDelegateSignHandler_4(uint index);
   public delegate uint SwigDelegateSignHandler_5();
-  public delegate IntPtr SwigDelegateSignHandler_6(global::pdfcore.MarshalBuffer data);
+  public delegate IntPtr SwigDelegateSignHandler_6(pdfcore.MarshalBuffer data);
 
   private SwigDelegateSignHandler_0 swigDelegate0;
   private SwigDelegateSignHandler_1 swigDelegate1;

@@ -235,7 +235,7 @@ public class Bitmap : IDisposable {
 
   public static unsafe Bitmap LoadFromMemory(ReadOnlySpan<byte> data) {
     fixed(byte* dataPtr = &data.GetPinnableReference()) {
-    Bitmap ret = new Bitmap(pdfcorePINVOKE.Bitmap_LoadFromMemory(new global::pdfcore.MarshalBuffer((IntPtr)dataPtr, (uint)data.Length)), true);
+    Bitmap ret = new Bitmap(pdfcorePINVOKE.Bitmap_LoadFromMemory(new pdfcore.MarshalBuffer((IntPtr)dataPtr, (uint)data.Length)), true);
     if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

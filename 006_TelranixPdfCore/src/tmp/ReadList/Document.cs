@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using pdfcore;
+using static Telranix.Pdf.pdfcore;
 
 namespace Telranix.Pdf {
 public class Document : IDisposable {
@@ -474,7 +474,13 @@ public class Document : IDisposable {
   }
 
   public FormField CreateFormField(string fullname, string type, uint flags) {
-    IntPtr __result = pdfcorePINVOKE.Document_CreateFormField(swigCPtr, fullname, type, flags);
+    IntPtr __result = pdfcorePINVOKE.Document_CreateFormField__SWIG_0(swigCPtr, fullname, type, flags);
+    if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+    return (__result == IntPtr.Zero) ? null : new FormField(__result, true);
+  }
+
+  public FormField CreateFormField(string fullname, string type) {
+    IntPtr __result = pdfcorePINVOKE.Document_CreateFormField__SWIG_1(swigCPtr, fullname, type);
     if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
     return (__result == IntPtr.Zero) ? null : new FormField(__result, true);
   }

@@ -1,5 +1,6 @@
 namespace Telranix.Pdf {
 public enum PDFStampHAlign {
+  Left = kPDFStampHAlignLeft,
   kPDFStampHAlignLeft = -1,
   kPDFStampHAlignCenter,
   kPDFStampHAlignRight

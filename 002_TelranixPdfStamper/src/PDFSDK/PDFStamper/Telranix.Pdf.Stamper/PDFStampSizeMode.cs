@@ -1,5 +1,8 @@
 namespace Telranix.Pdf {
 public enum PDFStampSizeMode {
+  Original = kPDFStampSizeRelative,
+  FitToDestination = kPDFStampSizeAbsolute,
+  FixedFontSize = kPDFStampSizeFontSize,
   kPDFStampSizeRelative = 1,
   kPDFStampSizeAbsolute,
   kPDFStampSizeFontSize

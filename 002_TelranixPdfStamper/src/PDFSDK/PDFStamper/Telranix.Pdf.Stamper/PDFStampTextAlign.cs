@@ -1,5 +1,6 @@
 namespace Telranix.Pdf {
 public enum PDFStampTextAlign {
+  Left = kPDFStampTextAlignLeft,
   kPDFStampTextAlignLeft = -1,
   kPDFStampTextAlignCenter,
   kPDFStampTextAlignRight

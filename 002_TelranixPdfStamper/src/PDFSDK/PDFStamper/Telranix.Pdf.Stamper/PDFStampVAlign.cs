@@ -1,5 +1,6 @@
 namespace Telranix.Pdf {
 public enum PDFStampVAlign {
+  Top = kPDFStampVAlignTop,
   kPDFStampVAlignBottom = -1,
   kPDFStampVAlignCenter,
   kPDFStampVAlignTop

@@ -51,7 +51,19 @@ public class Stamper : IDisposable {
   }
 
   public static Stamper Create(PDFStampSizeMode sizeMode, float a, float b) {
-    IntPtr cPtr = pdfstamperPINVOKE.Stamper_Create((int)sizeMode, a, b);
+    IntPtr cPtr = pdfstamperPINVOKE.Stamper_Create__SWIG_0((int)sizeMode, a, b);
+    if (pdfstamperPINVOKE.SWIGPendingException.Pending) throw pdfstamperPINVOKE.SWIGPendingException.Retrieve();
+    return (cPtr == IntPtr.Zero) ? null : new Stamper(cPtr, true);
+  }
+
+  public static Stamper Create(PDFStampSizeMode sizeMode, float a) {
+    IntPtr cPtr = pdfstamperPINVOKE.Stamper_Create__SWIG_1((int)sizeMode, a);
+    if (pdfstamperPINVOKE.SWIGPendingException.Pending) throw pdfstamperPINVOKE.SWIGPendingException.Retrieve();
+    return (cPtr == IntPtr.Zero) ? null : new Stamper(cPtr, true);
+  }
+
+  public static Stamper Create(PDFStampSizeMode sizeMode) {
+    IntPtr cPtr = pdfstamperPINVOKE.Stamper_Create__SWIG_2((int)sizeMode);
     if (pdfstamperPINVOKE.SWIGPendingException.Pending) throw pdfstamperPINVOKE.SWIGPendingException.Retrieve();
     return (cPtr == IntPtr.Zero) ? null : new Stamper(cPtr, true);
   }

@@ -81,7 +81,13 @@ public class Element : global::System.IDisposable {
   }
 
   public static Element LayoutText(Document doc, string text, RectF box, PDFontInfo fontInfo, float fontSize, uint fontColor, PDETextAlign alignment) {
-    global::System.IntPtr cPtr = pdfcorePINVOKE.Element_LayoutText(Document.getCPtr(doc), text, RectF.getCPtr(box), PDFontInfo.getCPtr(fontInfo), fontSize, fontColor, (int)alignment);
+    global::System.IntPtr cPtr = pdfcorePINVOKE.Element_LayoutText__SWIG_0(Document.getCPtr(doc), text, RectF.getCPtr(box), PDFontInfo.getCPtr(fontInfo), fontSize, fontColor, (int)alignment);
+    if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
+    return (cPtr == global::System.IntPtr.Zero) ? null : new Element(cPtr, true);
+  }
+
+  public static Element LayoutText(Document doc, string text, RectF box, PDFontInfo fontInfo, float fontSize, uint fontColor) {
+    global::System.IntPtr cPtr = pdfcorePINVOKE.Element_LayoutText__SWIG_1(Document.getCPtr(doc), text, RectF.getCPtr(box), PDFontInfo.getCPtr(fontInfo), fontSize, fontColor);
     if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
     return (cPtr == global::System.IntPtr.Zero) ? null : new Element(cPtr, true);
   }

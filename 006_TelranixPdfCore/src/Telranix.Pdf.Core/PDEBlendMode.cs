@@ -1,0 +1,6 @@
+namespace Telranix.Pdf {
+
+public enum PDEBlendMode {
+}
+
+}

@@ -1,0 +1,9 @@
+namespace Telranix.Pdf {
+
+public enum PDEElementType {
+  PDEUNKNOWN,
+  PDETEXT,
+  PDECONTAINER
+}
+
+}

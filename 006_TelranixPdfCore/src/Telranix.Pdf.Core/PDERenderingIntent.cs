@@ -1,0 +1,7 @@
+namespace Telranix.Pdf {
+
+public enum PDERenderingIntent {
+  Default
+}
+
+}
