@@ -52,7 +52,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
             if (pdfLocations.Count <= 0)
                 return;
 
-            foreach (var location in pdfLocations)
+            foreach (var location in position == MergeMode.Prepend ? pdfLocations.Reverse() : pdfLocations)
             {
                 _logger.Trace("Merge document with: " + location);
 

@@ -1,0 +1,7 @@
+namespace taldario.PDFCreator.Conversion.Jobs.UserTokenExtractor
+{
+    public interface IPdfParser
+    {
+        ParsedFile ParseDocument(string pdfFile);
+    }
+}

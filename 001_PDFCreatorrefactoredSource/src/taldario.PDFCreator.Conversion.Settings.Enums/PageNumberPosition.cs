@@ -1,0 +1,12 @@
+namespace taldario.PDFCreator.Conversion.Settings.Enums
+{
+    public enum PageNumberPosition
+    {
+        BottomCenter,
+        BottomLeft,
+        BottomRight,
+        TopCenter,
+        TopLeft,
+        TopRight
+    }
+}

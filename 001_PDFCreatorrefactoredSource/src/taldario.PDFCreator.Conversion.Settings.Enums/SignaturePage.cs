@@ -1,0 +1,9 @@
+namespace taldario.PDFCreator.Conversion.Settings.Enums
+{
+    public enum SignaturePage
+    {
+        FirstPage,
+        LastPage,
+        CustomPage
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.SettingsManagementInterface
+{
+    public interface IInstallationPathProvider
+    {
+    }
+}
