@@ -98,7 +98,7 @@ namespace taldario.PDFCreator.Setup.GUI.ViewModels
             {
                 if (string.IsNullOrWhiteSpace(value))
                 {
-                    LicenseStatus = new LicenseStatus(false, Translation.ActivationCodeLabel, ActivationMethod.Online);
+                    LicenseStatus = new LicenseStatus(false, Translation.LicenseServerAnswerIsEmpty, ActivationMethod.Online);
                     return;
                 }
 

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Conversion.Processing.PdfProcessingInterface.ImagesToPdf
+{
+    public interface IImagesToPdf
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.Services.LicenseStatusHelper
+{
+    public interface ILicenseStatusHelper
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.Services.LicenseStatusHelper
+{
+    public class LicenseStatusHelper : ILicenseStatusHelper
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.Services.Licensing
+{
+    public class LicenseActivationService : ILicenseActivationService
+    {
+    }
+}

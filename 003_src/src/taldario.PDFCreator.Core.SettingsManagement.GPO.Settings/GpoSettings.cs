@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.SettingsManagement.GPO.Settings
+{
+    public class GpoSettings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.SettingsManagement.SettingsLoading
+{
+    public interface ISettingsLoader
+    {
+    }
+}

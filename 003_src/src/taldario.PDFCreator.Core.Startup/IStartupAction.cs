@@ -1,0 +1,7 @@
+namespace taldario.PDFCreator.Core.Startup
+{
+    public interface IStartupAction
+    {
+        void Execute();
+    }
+}

@@ -1,0 +1,7 @@
+namespace taldario.PDFCreator.Core.Startup
+{
+    public interface IStartupCondition
+    {
+        StartupConditionResult Check();
+    }
+}

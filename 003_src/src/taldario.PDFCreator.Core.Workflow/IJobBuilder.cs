@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.Core.Workflow
+{
+    public interface IJobBuilder
+    {
+    }
+}

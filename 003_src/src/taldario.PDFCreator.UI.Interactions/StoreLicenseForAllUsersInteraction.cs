@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.UI.Interactions
+{
+    public class StoreLicenseForAllUsersInteraction
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.UI.Notifications
+{
+    public class NotificationService : INotificationService
+    {
+    }
+}

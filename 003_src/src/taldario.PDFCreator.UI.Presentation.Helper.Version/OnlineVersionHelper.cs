@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.UI.Presentation.Helper.Version
+{
+    public class OnlineVersionHelper : IOnlineVersionHelper
+    {
+    }
+}

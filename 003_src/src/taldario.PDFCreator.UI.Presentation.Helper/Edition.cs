@@ -1,0 +1,7 @@
+namespace taldario.PDFCreator.UI.Presentation.Helper
+{
+    public enum Edition
+    {
+        Professional
+    }
+}

@@ -1,0 +1,6 @@
+namespace taldario.PDFCreator.UI.Presentation.Services
+{
+    public interface IRequestHelper
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace taldario.PDFCreator.UI.Presentation.UserControls.Settings.License
+{
+    public class LicenseSettingsViewModel
+    {
+        public bool ShareLicenseForAllUsersEnabled { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace taldario.PDFCreator.UI.Presentation.Windows.LicenseInvalid
+{
+    public partial class LicenseInvalidView
+    {
+        public LicenseInvalidView(LicenseInvalidViewModel viewModel)
+        {
+            DataContext = viewModel;
+            InitializeComponent();
+        }
+    }
+}

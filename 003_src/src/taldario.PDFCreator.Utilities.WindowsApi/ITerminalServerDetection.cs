@@ -1,0 +1,9 @@
+namespace taldario.PDFCreator.Utilities.WindowsApi
+{
+    public interface ITerminalServerDetection
+    {
+        bool IsTerminalServer();
+
+        bool IsWindowsEnterpriseMultiSession();
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Interop;
+using taldario.Banners.Helper;
+using taldario.PDFCreator.Setup.GUI.ViewModels;
+using taldario.PDFCreator.Setup.GUI.Workflow;
+
+namespace taldario.PDFCreator.Setup.GUI.Views
+{
+    public partial class MainWindow : Window
+    {
+        private readonly MainWindowViewModel _viewModel;
+
+        public MainWindow(MainWindowViewModel viewModel, IWindowHandleProvider windowHandleProvider)
+        {
+            _viewModel = viewModel;
+            DataContext = viewModel;
+            InitializeComponent();
+            viewModel.ClosingRequest += (sender, args) => Close();
+            SourceInitialized += (sender, args) => windowHandleProvider.WindowHandle = new WindowInteropHelper(this).Handle;
+        }
+
+        /// <summary>Shows the window while the view model runs the workflow steps.</summary>
+        public void ShowDialog(SetupWorkflowContext context)
+        {
+            Loaded += async (sender, args) =>
+            {
+                await _viewModel.Run(context);
+                Close();
+            };
+            ShowDialog();
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Threading.Tasks;
+using taldario.PDFCreator.Setup.GUI;
+using taldario.PDFCreator.Setup.GUI.Commands;
+using taldario.PDFCreator.Setup.GUI.Helper;
+using taldario.PDFCreator.Setup.GUI.Installer;
+using taldario.PDFCreator.Setup.GUI.LaunchConditions;
+using taldario.PDFCreator.Setup.GUI.ViewModels;
+using taldario.PDFCreator.Setup.GUI.Workflow;
+using taldario.PDFCreator.Setup.Shared;
+using taldario.PDFCreator.Setup.Shared.Helper;
+using taldario.PDFCreator.Setup.Shared.Interfaces;
+using taldario.PDFCreator.Setup.Shared.Translations;
+using taldario.LicenseValidator.Interface.Tools;
+using Xunit;
+
+namespace Setup.Tests
+{
+    public class SetupTests
+    {
+        private static readonly EditionProperties Edition = new EditionProperties();
+        private const string WellFormedKey = "abcde-fghij-klmno-pqrst-uvwxy-12345";
+
+        [Fact]
+        public void CommandLine_SetsKeyDirectoryComponentsAndOptions()
+        {
+            var userInput = new UserInput();
+            new CommandLineHelper().Evaluate(userInput, new[] { "/LicenseKey=" + WellFormedKey, "/DIR=\"C:\\Apps\\PDF\"", "/Components=PDFArchitect", "/NoIcons", "/DeferLicenseCheck" });
+
+            Assert.Equal(WellFormedKey, userInput.LicenseKey);
+            Assert.Equal(@"C:\Apps\PDF", userInput.InstallDirectory);
+            Assert.True(userInput.PdfArchitectIsSelected);
+            Assert.False(userInput.Images2PdfIsSelected);
+            Assert.False(userInput.DesktopShortcutIsSelected);
+            Assert.True(userInput.DeferLicenseCheck);
+        }
+
+        [Theory]
+        [InlineData(SetupMode.Interactive)]
+        [InlineData(SetupMode.Silent, "/SILENT")]
+        [InlineData(SetupMode.VerySilent, "/VERYSILENT")]
+        public void CommandLine_DeterminesSetupMode(SetupMode expected, params string[] args)
+        {
+            var userInput = new UserInput();
+            new CommandLineHelper().Evaluate(userInput, args);
+            Assert.Equal(expected, userInput.SetupMode);
+        }
+
+        [Fact]
+        public void Run_VerySilentWithFailingLaunchCondition_ReturnsItsReasonWithoutInstalling()
+        {
+            var fake = new WorkflowFake();
+            var setupRunner = new SetupRunner();
+            var workflow = new SetupWorkflow(new ILaunchCondition[] { fake }, setupRunner, new UserInputHelper(Edition, new DefaultInstallPathProvider(Edition)),
+                fake, new CommandLineHelper(), fake, fake, new LoggingHelper(), new PDFCreatorRegistryHelper(Edition));
+
+            var exitReason = workflow.Run(new[] { "/VerySilent" });
+
+            Assert.Equal(ExitReason.UninstallingOldVersionError, exitReason);
+            Assert.False(fake.WasInteractive);
+            Assert.Null(fake.Installed);
+            Assert.True(fake.InstallCheckSent);
+        }
+
+        [Fact]
+        public async Task StartView_LicenseKey_ChecksSyntaxThenActivation()
+        {
+            var translationUpdater = new TranslationUpdater();
+            var vm = new StartViewModel(Edition, translationUpdater, new TranslationHelper(), new LicenseCheckerBuilder(), null, null, null,
+                new LicenseStatusHelper(), null, null, null, new InstallDirectoryHelper(Edition), new taldario.PDFCreator.Setup.GUI.Banners.BannerManagerFactory(),
+                new ShowLicenseCommand(Edition, null, null), null, null, null);
+            _ = vm.ExecuteWorkflowStep(new SetupWorkflowContext(new UserInput(), new SetupStatus()));
+
+            vm.LicenseKey = "not-a-key";
+            Assert.Equal(vm.Translation.InvalidLicenseKeySyntax, vm.LicenseStatus.StatusString);
+
+            vm.LicenseKey = WellFormedKey;
+            await vm.CheckLicenseKeyCommand.ExecuteAsync(null);
+            Assert.Equal(WellFormedKey.ToUpperInvariant(), vm.LicenseKey);
+            Assert.False(vm.LicenseStatus.LicenseIsValid);
+            Assert.Equal(vm.Translation.LicenseKeyNotActivated, vm.LicenseStatus.StatusString);
+        }
+
+        [Fact]
+        public void OfflineActivation_EmptyAnswer_AsksForTheActivationCode()
+        {
+            var vm = new OfflineActivationViewModel(new TranslationUpdater(), new LicenseCheckerBuilder(), new LicenseStatusHelper(), null, null,
+                new LicenseKeySyntaxChecker(), null);
+            _ = vm.ExecuteWorkflowStep(new SetupWorkflowContext(new UserInput { LicenseKey = WellFormedKey }, new SetupStatus()));
+
+            vm.LicenseServerAnswer = " ";
+
+            Assert.False(vm.LicenseStatus.LicenseIsValid);
+            Assert.Equal(vm.Translation.LicenseServerAnswerIsEmpty, vm.LicenseStatus.StatusString);
+        }
+
+        [Fact]
+        public void MetricBuilder_TakesInputStatusAndEdition()
+        {
+            var fake = new WorkflowFake();
+            var builder = new GuiInstallCheckMetricBuilder(new MachineInfoHelper(), new DomainDetector(), fake, new ArchitectureHelper(),
+                new InstallIdGenerator(), new CurrentVersionHelper(new SetupRunner()), new BlockedInEnvironmentHelper(new DomainDetector(), fake));
+            var userInput = new UserInput { Images2PdfIsSelected = true, RequestedTrial = true, SetupMode = SetupMode.Interactive };
+            var status = new SetupStatus { ExitReason = ExitReason.InternalError, CurrentStep = WorkflowStep.Progress, IsUpdate = true };
+
+            var metric = builder.Build(userInput, status, DateTime.Now.AddSeconds(-3), new Version(9, 1), Edition, "spring");
+
+            Assert.Equal(new[] { "Images2PDF" }, metric.AdditionalComponents);
+            Assert.True(metric.PdfArchitectUnselected);
+            Assert.False(metric.PdfArchitectLatestAlreadyInstalled);
+            Assert.Equal("PDFCreator_Professional", metric.Product);
+            Assert.Equal("spring", metric.Campaign);
+            Assert.Equal(WorkflowStep.Progress, metric.ExitWorkflowStep);
+            Assert.Equal(ExitReason.InternalError, metric.ExitReason);
+            Assert.True(metric.IsUpdate && metric.RequestedTrial);
+            Assert.InRange(metric.Duration, 3, 5);
+            Assert.False(string.IsNullOrEmpty(metric.InstallId));
+        }
+
+        private class WorkflowFake : ILaunchCondition, IMainWindowLauncher, IVerySilentInstaller, IGuiInstallCheckRunner, ITerminalServerDetection
+        {
+            public bool? WasInteractive, Installed, InstallCheckSent;
+
+            public ExitReason CheckCondition(bool isInteractive, SetupWorkflowContext context)
+            {
+                WasInteractive = isInteractive;
+                return ExitReason.UninstallingOldVersionError;
+            }
+
+            public ExitReason LaunchMainWindow(SetupWorkflowContext context) => throw new InvalidOperationException();
+
+            public Task<ExitReason> Run(SetupWorkflowContext context)
+            {
+                Installed = true;
+                return Task.FromResult(ExitReason.Success);
+            }
+
+            public void InitializeInstallCheckData()
+            {
+            }
+
+            bool IGuiInstallCheckRunner.Run(SetupWorkflowContext context) => (InstallCheckSent = true).Value;
+
+            public bool IsTerminalServer() => false;
+        }
+    }
+}
