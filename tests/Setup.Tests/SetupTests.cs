@@ -117,9 +117,26 @@ namespace Setup.Tests
             Assert.False(string.IsNullOrEmpty(metric.InstallId));
         }
 
-        private class WorkflowFake : ILaunchCondition, IMainWindowLauncher, IVerySilentInstaller, IGuiInstallCheckRunner, ITerminalServerDetection
+        [Fact]
+        public void HigherVersionInstalled_StopsOnlyAboveTheSetupVersion()
+        {
+            var fake = new WorkflowFake();
+            var currentVersionHelper = new CurrentVersionHelper(new SetupRunner());
+            var condition = new HigherVersionInstalledCondition(fake, currentVersionHelper, new TranslationUpdater(), null);
+            var context = new SetupWorkflowContext(new UserInput(), new SetupStatus());
+
+            fake.InstalledVersion = currentVersionHelper.GetApplicationVersion();
+            Assert.Equal(ExitReason.Success, condition.CheckCondition(false, context));
+
+            fake.InstalledVersion = new Version(fake.InstalledVersion.Major + 1, 0);
+            Assert.Equal(ExitReason.InternalError, condition.CheckCondition(false, context));
+            Assert.Equal(ExitReason.InternalError, context.SetupStatus.ExitReason);
+        }
+
+        private class WorkflowFake : ILaunchCondition, IMainWindowLauncher, IVerySilentInstaller, IGuiInstallCheckRunner, ITerminalServerDetection, IPDFCreatorRegistryHelper
         {
             public bool? WasInteractive, Installed, InstallCheckSent;
+            public Version InstalledVersion;
 
             public ExitReason CheckCondition(bool isInteractive, SetupWorkflowContext context)
             {
@@ -142,6 +159,14 @@ namespace Setup.Tests
             bool IGuiInstallCheckRunner.Run(SetupWorkflowContext context) => (InstallCheckSent = true).Value;
 
             public bool IsTerminalServer() => false;
+
+            public Version GetInstalledVersion() => InstalledVersion;
+            public string GetRelativeEditionKey() => null;
+            public string GetInternalLicenseServerUrl() => null;
+            public string GetCampaign() => null;
+            public void WriteCampaignIfNotEmpty(string campaign)
+            {
+            }
         }
     }
 }

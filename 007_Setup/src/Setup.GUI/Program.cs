@@ -91,7 +91,7 @@ namespace taldario.PDFCreator.Setup.GUI
             else
                 container.Register<ILicenseCheckerBuilder, LicenseCheckerBuilder>();
 
-            container.Collection.Register<ILaunchCondition>(Type.EmptyTypes);
+            container.Collection.Register<ILaunchCondition>(typeof(ArchitectureCondition), typeof(HigherVersionInstalledCondition));
             container.Register(() => new ServiceConfigView(edition == Edition.Server
                 ? container.GetInstance<ServiceConfigViewModelServer>()
                 : container.GetInstance<ServiceConfigViewModelTerminalServer>()));

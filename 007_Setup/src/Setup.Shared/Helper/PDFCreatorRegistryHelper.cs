@@ -10,10 +10,12 @@ namespace taldario.PDFCreator.Setup.Shared.Helper
         string GetInternalLicenseServerUrl();
         string GetCampaign();
         void WriteCampaignIfNotEmpty(string campaign);
+        Version GetInstalledVersion();
     }
 
     public class PDFCreatorRegistryHelper : IPDFCreatorRegistryHelper
     {
+        private const string UninstallKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
         private readonly IEditionProperties _editionProperties;
 
@@ -42,6 +44,31 @@ namespace taldario.PDFCreator.Setup.Shared.Helper
             {
                 Logger.Warn(ex, "Could not write the campaign to the registry");
             }
+        }
+
+        /// <summary>The version of the PDFCreator (any edition) that Windows lists as installed, 0.0 if there is none.</summary>
+        public Version GetInstalledVersion()
+        {
+            try
+            {
+                foreach (var view in new[] { RegistryView.Registry64, RegistryView.Registry32 })
+                {
+                    using var uninstall = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, view).OpenSubKey(UninstallKey);
+                    foreach (var name in uninstall?.GetSubKeyNames() ?? new string[0])
+                    {
+                        using var product = uninstall.OpenSubKey(name);
+                        if ((product?.GetValue("DisplayName") as string)?.StartsWith("PDFCreator") == true
+                            && Version.TryParse(product.GetValue("DisplayVersion") as string, out var version))
+                            return version;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Warn(ex, "Could not read the installed PDFCreator version");
+            }
+
+            return new Version(0, 0);
         }
 
         private string ReadValue(string name)
