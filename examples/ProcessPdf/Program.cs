@@ -7,8 +7,10 @@ using System.Linq;
 using SystemWrapper.IO;
 using taldario.PDFCreator.Conversion.Jobs;
 using taldario.PDFCreator.Conversion.Jobs.Jobs;
+using taldario.PDFCreator.Conversion.Jobs.UserTokenExtractor;
 using taldario.PDFCreator.Conversion.Processing.PdfProcessingInterface;
 using taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing;
+using taldario.PDFCreator.Conversion.Settings;
 
 // Does the job runner's part for the conversion library: builds a Job from the command line and runs the processor's steps.
 internal static class Program
@@ -18,7 +20,8 @@ internal static class Program
     (paths start at the conversion profile, or at the job: Passwords.*, Metadata.*)
 ProcessPdf --pages <file.pdf> [password]
 ProcessPdf --merge <target.pdf> <source.pdf>
-ProcessPdf --preview <input.pdf> <output.pdf> <page:angle|page:exclude> ...";
+ProcessPdf --preview <input.pdf> <output.pdf> <page:angle|page:exclude> ...
+ProcessPdf --tokens <file.pdf>";
 
     private static int Main(string[] args)
     {
@@ -46,6 +49,16 @@ ProcessPdf --preview <input.pdf> <output.pdf> <page:angle|page:exclude> ...";
                     var previewJob = new Job { PdfFile = Path.GetFullPath(args[2]) };
                     File.Copy(args[1], previewJob.PdfFile, true);
                     processor.ApplyPreviewChanges(previewJob, args.Skip(3).Select(ParsePageMapping).ToList());
+                    break;
+
+                case "--tokens":
+                    var tokenJob = new Job { PdfFile = Path.GetFullPath(args[1]) };
+                    new UserTokenExtractor(new TelranixPdfParserFactory()).ExtractUserTokens(tokenJob);
+                    foreach (var token in tokenJob.UserToken.KeyValuePairs)
+                        Console.WriteLine(token.Key + ": " + token.Value);
+                    Console.WriteLine("pages: " + tokenJob.NumberOfPages);
+                    Console.WriteLine("file: " + tokenJob.PdfFile);
+                    Console.WriteLine("split: " + tokenJob.SplitDocument);
                     break;
 
                 default:
@@ -96,6 +109,8 @@ ProcessPdf --preview <input.pdf> <output.pdf> <page:angle|page:exclude> ...";
             return Enum.Parse(type, value);
         if (type == typeof(List<string>))
             return value.Split(',').Select(Path.GetFullPath).ToList();
+        if (type == typeof(List<TimeServerAccount>))
+            return value.Split(',').Select(url => new TimeServerAccount { Url = url }).ToList();
         if (type == typeof(Color))
             return Color.FromName(value);
         return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);

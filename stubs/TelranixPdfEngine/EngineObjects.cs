@@ -46,6 +46,8 @@ internal sealed class EngineDocument {
     }
   }
 
+  internal byte[] Data { get { return _data; } }
+
   // PDFsharp copies pages only out of a document opened for import: one is opened from the same bytes.
   internal PdfDocument Importable {
     get { return _importable ??= Open(PdfDocumentOpenMode.Import); }

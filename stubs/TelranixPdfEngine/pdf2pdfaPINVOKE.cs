@@ -54,7 +54,6 @@ internal partial class pdf2pdfaPINVOKE {
   [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_ConvertPdfToPdfA__SWIG_1___")] public static extern int ConvertPdfToPdfA__SWIG_1(HandleRef jarg1, string jarg2, int jarg3, int jarg4, uint jarg5, HandleRef jarg6);
   [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_ConvertPdfToPdfA__SWIG_2___")] public static extern int ConvertPdfToPdfA__SWIG_2(HandleRef jarg1, string jarg2, int jarg3, int jarg4, uint jarg5);
   [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_ConvertPdfToPdfA__SWIG_3___")] public static extern int ConvertPdfToPdfA__SWIG_3(HandleRef jarg1, string jarg2, int jarg3, int jarg4);
-  [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_ConvertPdfToPdfA__SWIG_4___")] public static extern int ConvertPdfToPdfA__SWIG_4(HandleRef jarg1, string jarg2, int jarg3);
   [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_CreateZUGFeRD__SWIG_0___")] public static extern void CreateZUGFeRD__SWIG_0(HandleRef jarg1, string jarg2, string jarg3, int jarg4, int jarg5, HandleRef jarg6, HandleRef jarg7);
   [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_CreateZUGFeRD__SWIG_1___")] public static extern void CreateZUGFeRD__SWIG_1(HandleRef jarg1, string jarg2, string jarg3, int jarg4, int jarg5, HandleRef jarg6);
   [DllImport("pdf2pdfa_dotnet", EntryPoint="CSharp_TelranixfPdf_CreateZUGFeRD__SWIG_2___")] public static extern void CreateZUGFeRD__SWIG_2(HandleRef jarg1, string jarg2, string jarg3, int jarg4, int jarg5);

@@ -67,7 +67,7 @@ internal partial class pdfcorePINVOKE {
 
   public static void Document_Save__SWIG_0(HandleRef jarg1, string jarg2, uint jarg3, HandleRef jarg4, HandleRef jarg5, HandleRef jarg6) {
     ThrowIfCanceled(jarg4);
-    Save(jarg1, jarg6).Save(jarg2);
+    SaveToFile(Save(jarg1, jarg6), jarg2);
   }
 
   public static void Document_Save__SWIG_4(HandleRef jarg1, string jarg2) {

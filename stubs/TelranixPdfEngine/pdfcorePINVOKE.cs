@@ -182,7 +182,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_IsVisible___")] public static extern bool Annot_IsVisible(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_IsVisibleInContext___")] public static extern bool Annot_IsVisibleInContext(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_RemoveLinkActions___")] public static extern void Annot_RemoveLinkActions(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_SetAppearance___")] public static extern void Annot_SetAppearance(HandleRef jarg1, int jarg2, string jarg3, HandleRef jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_SetAppearanceState___")] public static extern void Annot_SetAppearanceState(HandleRef jarg1, string jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_SetBlendMode___")] public static extern void Annot_SetBlendMode(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Annot_SetBorder___")] public static extern void Annot_SetBorder(HandleRef jarg1, HandleRef jarg2);
@@ -241,7 +240,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_GetPixelFormat___")] public static extern int Bitmap_GetPixelFormat(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_GetSize___")] public static extern IntPtr Bitmap_GetSize(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_GetVertResolution___")] public static extern float Bitmap_GetVertResolution(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_LoadFromFile___")] public static extern IntPtr Bitmap_LoadFromFile(string jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_LoadFromMemory___")] public static extern IntPtr Bitmap_LoadFromMemory(pdfcore.MarshalBuffer jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_LockBits___")] public static extern IntPtr Bitmap_LockBits(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Bitmap_LockData_bitmap_pixels_get___")] public static extern IntPtr Bitmap_LockData_bitmap_pixels_get(HandleRef jarg1);
@@ -302,16 +300,10 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_Create___")] public static extern IntPtr Color_Create(HandleRef jarg1, IntPtr jarg2, HandleRef jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_CreateFromValue___")] public static extern IntPtr Color_CreateFromValue(uint jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_CreateGray___")] public static extern IntPtr Color_CreateGray(float jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_CreateRGB___")] public static extern IntPtr Color_CreateRGB(float jarg1, float jarg2, float jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_GetColorSpace___")] public static extern IntPtr Color_GetColorSpace(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_GetComponents___")] public static extern IntPtr Color_GetComponents(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_GetPattern___")] public static extern IntPtr Color_GetPattern(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_ToARGB___")] public static extern uint Color_ToARGB(HandleRef jarg1, float jarg2, int jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Color_ToRGB___")] public static extern uint Color_ToRGB(HandleRef jarg1, int jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Content_AppendElement___")] public static extern void Content_AppendElement(HandleRef jarg1, HandleRef jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Content_Create___")] public static extern IntPtr Content_Create();
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Content_GetElement___")] public static extern IntPtr Content_GetElement(HandleRef jarg1, uint jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Content_GetNumElements___")] public static extern uint Content_GetNumElements(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Content_InsertElement___")] public static extern void Content_InsertElement(HandleRef jarg1, uint jarg2, HandleRef jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Content_RemoveElement___")] public static extern void Content_RemoveElement(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_DegreeToRadian__SWIG_0___")] public static extern float DegreeToRadian__SWIG_0(float jarg1);
@@ -376,10 +368,7 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateFontFromInfo__SWIG_1___")] public static extern IntPtr Document_CreateFontFromInfo__SWIG_1(HandleRef jarg1, HandleRef jarg2, bool jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateFontFromInfo__SWIG_2___")] public static extern IntPtr Document_CreateFontFromInfo__SWIG_2(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateFormField__SWIG_0___")] public static extern IntPtr Document_CreateFormField__SWIG_0(HandleRef jarg1, string jarg2, string jarg3, uint jarg4);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateFormField__SWIG_1___")] public static extern IntPtr Document_CreateFormField__SWIG_1(HandleRef jarg1, string jarg2, string jarg3);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateFormXObject___")] public static extern IntPtr Document_CreateFormXObject(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateFreeTextAnnot___")] public static extern IntPtr Document_CreateFreeTextAnnot(HandleRef jarg1, HandleRef jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateImageXObject___")] public static extern IntPtr Document_CreateImageXObject(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateInkAnnot___")] public static extern IntPtr Document_CreateInkAnnot(HandleRef jarg1, uint jarg2, float jarg3, HandleRef jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateIntObject__SWIG_0___")] public static extern IntPtr Document_CreateIntObject__SWIG_0(HandleRef jarg1, long jarg2, bool jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateIntObject__SWIG_1___")] public static extern IntPtr Document_CreateIntObject__SWIG_1(HandleRef jarg1, long jarg2);
@@ -406,7 +395,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateStructTree___")] public static extern IntPtr Document_CreateStructTree(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateTextAnnot___")] public static extern IntPtr Document_CreateTextAnnot(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateTextMarkupAnnot___")] public static extern IntPtr Document_CreateTextMarkupAnnot(HandleRef jarg1, string jarg2, uint jarg3, HandleRef jarg4);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_CreateWidgetAnnot___")] public static extern IntPtr Document_CreateWidgetAnnot(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_DeletePage___")] public static extern void Document_DeletePage(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_DeletePages__SWIG_0___")] public static extern void Document_DeletePages__SWIG_0(HandleRef jarg1, pdfcore.MarshalBuffer jarg2, HandleRef jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_ExportFormFDFToMemory__SWIG_0___")] public static extern IntPtr Document_ExportFormFDFToMemory__SWIG_0(HandleRef jarg1, pdfcore.MarshalBuffer jarg2, bool jarg3);
@@ -513,7 +501,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_SetPageDirection___")] public static extern void Document_SetPageDirection(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_SetPageLayout___")] public static extern void Document_SetPageLayout(HandleRef jarg1, string jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_SetPageMode___")] public static extern void Document_SetPageMode(HandleRef jarg1, string jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_SetStandardSecurityParams___")] public static extern void Document_SetStandardSecurityParams(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Document_SetXmpMetadata___")] public static extern void Document_SetXmpMetadata(HandleRef jarg1, string jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_EPSILON_get___")] public static extern float EPSILON_get();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_EdgeIntersectsEdge___")] public static extern bool EdgeIntersectsEdge(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, HandleRef jarg4);
@@ -522,15 +509,12 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_CreatePath___")] public static extern IntPtr Element_CreatePath();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_CreateShading___")] public static extern IntPtr Element_CreateShading(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_CreateText___")] public static extern IntPtr Element_CreateText();
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_CreateXObject___")] public static extern IntPtr Element_CreateXObject(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_Equals___")] public static extern bool Element_Equals(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetBBox___")] public static extern IntPtr Element_GetBBox(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetClip___")] public static extern IntPtr Element_GetClip(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetContainerContent___")] public static extern IntPtr Element_GetContainerContent(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetContainerDict___")] public static extern IntPtr Element_GetContainerDict(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetContainerOCMembership___")] public static extern IntPtr Element_GetContainerOCMembership(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetContainerTag___")] public static extern string Element_GetContainerTag(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetElementType___")] public static extern int Element_GetElementType(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetGState___")] public static extern IntPtr Element_GetGState(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetImageAttrs___")] public static extern IntPtr Element_GetImageAttrs(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetImageColorSpace___")] public static extern IntPtr Element_GetImageColorSpace(HandleRef jarg1);
@@ -543,8 +527,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetQuad___")] public static extern IntPtr Element_GetQuad(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetShading___")] public static extern IntPtr Element_GetShading(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetTextKnockout___")] public static extern bool Element_GetTextKnockout(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetTextNumRuns___")] public static extern uint Element_GetTextNumRuns(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetTextRun___")] public static extern IntPtr Element_GetTextRun(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetTextRunAtPoint___")] public static extern IntPtr Element_GetTextRunAtPoint(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_GetXObject___")] public static extern IntPtr Element_GetXObject(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_HitTest___")] public static extern bool Element_HitTest(HandleRef jarg1, HandleRef jarg2);
@@ -552,7 +534,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_IsImage___")] public static extern bool Element_IsImage(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_IsVisibleInContext___")] public static extern bool Element_IsVisibleInContext(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_LayoutText__SWIG_0___")] public static extern IntPtr Element_LayoutText__SWIG_0(HandleRef jarg1, string jarg2, HandleRef jarg3, HandleRef jarg4, float jarg5, uint jarg6, int jarg7);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_LayoutText__SWIG_1___")] public static extern IntPtr Element_LayoutText__SWIG_1(HandleRef jarg1, string jarg2, HandleRef jarg3, HandleRef jarg4, float jarg5, uint jarg6);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_PathAddSegment___")] public static extern void Element_PathAddSegment(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_PathClose___")] public static extern void Element_PathClose(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_PathCurveTo___")] public static extern void Element_PathCurveTo(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, HandleRef jarg4);
@@ -566,7 +547,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetContainerDict___")] public static extern void Element_SetContainerDict(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetContainerTag___")] public static extern void Element_SetContainerTag(HandleRef jarg1, string jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetGState___")] public static extern void Element_SetGState(HandleRef jarg1, HandleRef jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetMatrix___")] public static extern void Element_SetMatrix(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetPathPaintOp___")] public static extern void Element_SetPathPaintOp(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetPlaceDict___")] public static extern void Element_SetPlaceDict(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetPlaceTag___")] public static extern void Element_SetPlaceTag(HandleRef jarg1, string jarg2);
@@ -574,7 +554,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetTextKnockout___")] public static extern void Element_SetTextKnockout(HandleRef jarg1, bool jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_SetXObject___")] public static extern void Element_SetXObject(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_TextInsertRun___")] public static extern void Element_TextInsertRun(HandleRef jarg1, uint jarg2, HandleRef jarg3);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_TextRemoveRun___")] public static extern void Element_TextRemoveRun(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Element_TextSplitRun___")] public static extern void Element_TextSplitRun(HandleRef jarg1, uint jarg2, uint jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FileSpec_CreateFromPdfObject___")] public static extern IntPtr FileSpec_CreateFromPdfObject(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FileSpec_GetCreateDate___")] public static extern IntPtr FileSpec_GetCreateDate(HandleRef jarg1);
@@ -619,7 +598,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetFontFileSize___")] public static extern uint Font_GetFontFileSize(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetFontInfo___")] public static extern IntPtr Font_GetFontInfo(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetFontMatrix___")] public static extern IntPtr Font_GetFontMatrix(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetMetrics___")] public static extern IntPtr Font_GetMetrics(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetName___")] public static extern string Font_GetName(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetPdfObject___")] public static extern IntPtr Font_GetPdfObject(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Font_GetStyle___")] public static extern int Font_GetStyle(HandleRef jarg1);
@@ -670,7 +648,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SetMaxLen___")] public static extern void FormField_SetMaxLen(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SetSignLock___")] public static extern void FormField_SetSignLock(HandleRef jarg1, string jarg2, HandleRef jarg3, int jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SetValue___")] public static extern void FormField_SetValue(HandleRef jarg1, string jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SignApprove___")] public static extern void FormField_SignApprove(HandleRef jarg1, HandleRef jarg2, string jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SignCertify__SWIG_0___")] public static extern void FormField_SignCertify__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SignCertify__SWIG_1___")] public static extern void FormField_SignCertify__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_FormField_SignClear___")] public static extern void FormField_SignClear(HandleRef jarg1);
@@ -748,7 +725,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_LTVHandler_GetOCSPResponse___")] public static extern IntPtr LTVHandler_GetOCSPResponse(HandleRef jarg1, pdfcore.MarshalBuffer jarg2, pdfcore.MarshalBuffer jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_LTVHandler_GetOCSPResponseSwigExplicitLTVHandler___")] public static extern IntPtr LTVHandler_GetOCSPResponseSwigExplicitLTVHandler(HandleRef jarg1, pdfcore.MarshalBuffer jarg2, pdfcore.MarshalBuffer jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_LTVHandler_director_connect___")] public static extern void LTVHandler_director_connect(HandleRef jarg1, LTVHandler.SwigDelegateLTVHandler_0 jarg2, LTVHandler.SwigDelegateLTVHandler_1 jarg3);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Concat___")] public static extern IntPtr Matrix_Concat(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Determinant___")] public static extern double Matrix_Determinant(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_DoesPreserveRects___")] public static extern bool Matrix_DoesPreserveRects(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Equals___")] public static extern bool Matrix_Equals(HandleRef jarg1, HandleRef jarg2, float jarg3);
@@ -761,7 +737,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_IsIdentity___")] public static extern bool Matrix_IsIdentity(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_IsInvertible___")] public static extern bool Matrix_IsInvertible(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_IsReflected___")] public static extern bool Matrix_IsReflected(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_MapPoint___")] public static extern IntPtr Matrix_MapPoint(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_MapQuad___")] public static extern IntPtr Matrix_MapQuad(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_MapRect___")] public static extern IntPtr Matrix_MapRect(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_MapSize___")] public static extern IntPtr Matrix_MapSize(HandleRef jarg1, HandleRef jarg2);
@@ -783,7 +758,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_RotationDegree__SWIG_1___")] public static extern IntPtr Matrix_RotationDegree__SWIG_1(double jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Rotation__SWIG_0___")] public static extern IntPtr Matrix_Rotation__SWIG_0(double jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Rotation__SWIG_1___")] public static extern IntPtr Matrix_Rotation__SWIG_1(double jarg1, HandleRef jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_SWIGUpcast___")] public static extern IntPtr Matrix_SWIGUpcast(IntPtr jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scale__SWIG_0___")] public static extern void Matrix_Scale__SWIG_0(HandleRef jarg1, float jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scale__SWIG_1___")] public static extern void Matrix_Scale__SWIG_1(HandleRef jarg1, float jarg2, float jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scale__SWIG_2___")] public static extern void Matrix_Scale__SWIG_2(HandleRef jarg1, HandleRef jarg2);
@@ -791,7 +765,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scale__SWIG_4___")] public static extern void Matrix_Scale__SWIG_4(HandleRef jarg1, float jarg2, float jarg3, HandleRef jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scale__SWIG_5___")] public static extern void Matrix_Scale__SWIG_5(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scaling__SWIG_0___")] public static extern IntPtr Matrix_Scaling__SWIG_0(float jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scaling__SWIG_1___")] public static extern IntPtr Matrix_Scaling__SWIG_1(float jarg1, float jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scaling__SWIG_2___")] public static extern IntPtr Matrix_Scaling__SWIG_2(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scaling__SWIG_3___")] public static extern IntPtr Matrix_Scaling__SWIG_3(float jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Matrix_Scaling__SWIG_4___")] public static extern IntPtr Matrix_Scaling__SWIG_4(float jarg1, float jarg2, HandleRef jarg3);
@@ -880,7 +853,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictPutInteger___")] public static extern void Object_DictPutInteger(HandleRef jarg1, string jarg2, long jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictPutName___")] public static extern void Object_DictPutName(HandleRef jarg1, string jarg2, string jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictPutReal___")] public static extern void Object_DictPutReal(HandleRef jarg1, string jarg2, float jarg3);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictPutStringUnicode___")] public static extern void Object_DictPutStringUnicode(HandleRef jarg1, string jarg2, string jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictPutString__SWIG_0___")] public static extern void Object_DictPutString__SWIG_0(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictPutString__SWIG_1___")] public static extern void Object_DictPutString__SWIG_1(HandleRef jarg1, string jarg2, string jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Object_DictRemove___")] public static extern void Object_DictRemove(HandleRef jarg1, string jarg2);
@@ -974,13 +946,11 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEDash_SetPattern___")] public static extern void PDEDash_SetPattern(HandleRef jarg1, IntPtr jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEDash_phase_get___")] public static extern float PDEDash_phase_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEDash_phase_set___")] public static extern void PDEDash_phase_set(HandleRef jarg1, float jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_ascent_get___")] public static extern short PDEFontMetrics_ascent_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_ascent_set___")] public static extern void PDEFontMetrics_ascent_set(HandleRef jarg1, short jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_avgWidth_get___")] public static extern short PDEFontMetrics_avgWidth_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_avgWidth_set___")] public static extern void PDEFontMetrics_avgWidth_set(HandleRef jarg1, short jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_capHeight_get___")] public static extern short PDEFontMetrics_capHeight_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_capHeight_set___")] public static extern void PDEFontMetrics_capHeight_set(HandleRef jarg1, short jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_descent_get___")] public static extern short PDEFontMetrics_descent_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_descent_set___")] public static extern void PDEFontMetrics_descent_set(HandleRef jarg1, short jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_flags_get___")] public static extern uint PDEFontMetrics_flags_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEFontMetrics_flags_set___")] public static extern void PDEFontMetrics_flags_set(HandleRef jarg1, uint jarg2);
@@ -1006,10 +976,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEGlyphVertMetric_vy_set___")] public static extern void PDEGlyphVertMetric_vy_set(HandleRef jarg1, float jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEGlyphVertMetric_wy_get___")] public static extern float PDEGlyphVertMetric_wy_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDEGlyphVertMetric_wy_set___")] public static extern void PDEGlyphVertMetric_wy_set(HandleRef jarg1, float jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDFontInfo_family_get___")] public static extern string PDFontInfo_family_get(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDFontInfo_family_set___")] public static extern void PDFontInfo_family_set(HandleRef jarg1, string jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDFontInfo_style_get___")] public static extern int PDFontInfo_style_get(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDFontInfo_style_set___")] public static extern void PDFontInfo_style_set(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDInkList_count_get___")] public static extern uint PDInkList_count_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDInkList_count_set___")] public static extern void PDInkList_count_set(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDInkList_points_get___")] public static extern IntPtr PDInkList_points_get(HandleRef jarg1);
@@ -1038,9 +1004,7 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDOptSaveSettings_imageDpi_set___")] public static extern void PDOptSaveSettings_imageDpi_set(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDOptSaveSettings_imageQuality_get___")] public static extern int PDOptSaveSettings_imageQuality_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDOptSaveSettings_imageQuality_set___")] public static extern void PDOptSaveSettings_imageQuality_set(HandleRef jarg1, int jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDPointF_x_get___")] public static extern float PDPointF_x_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDPointF_x_set___")] public static extern void PDPointF_x_set(HandleRef jarg1, float jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDPointF_y_get___")] public static extern float PDPointF_y_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDPointF_y_set___")] public static extern void PDPointF_y_set(HandleRef jarg1, float jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDPointI_x_get___")] public static extern int PDPointI_x_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDPointI_x_set___")] public static extern void PDPointI_x_set(HandleRef jarg1, int jarg2);
@@ -1087,13 +1051,10 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_encryptMetadata_get___")] public static extern bool PDStdSecurityParams_encryptMetadata_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_encryptMetadata_set___")] public static extern void PDStdSecurityParams_encryptMetadata_set(HandleRef jarg1, bool jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_hasOwnerPassword_get___")] public static extern bool PDStdSecurityParams_hasOwnerPassword_get(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_hasOwnerPassword_set___")] public static extern void PDStdSecurityParams_hasOwnerPassword_set(HandleRef jarg1, bool jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_hasUserPassword_get___")] public static extern bool PDStdSecurityParams_hasUserPassword_get(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_hasUserPassword_set___")] public static extern void PDStdSecurityParams_hasUserPassword_set(HandleRef jarg1, bool jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_keyLength_get___")] public static extern int PDStdSecurityParams_keyLength_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_keyLength_set___")] public static extern void PDStdSecurityParams_keyLength_set(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_permissions_get___")] public static extern uint PDStdSecurityParams_permissions_get(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_permissions_set___")] public static extern void PDStdSecurityParams_permissions_set(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_revision_get___")] public static extern int PDStdSecurityParams_revision_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_revision_set___")] public static extern void PDStdSecurityParams_revision_set(HandleRef jarg1, int jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PDStdSecurityParams_version_get___")] public static extern int PDStdSecurityParams_version_get(HandleRef jarg1);
@@ -1110,13 +1071,11 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PageText_HitTest___")] public static extern uint PageText_HitTest(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PageText_Search__SWIG_0___")] public static extern IntPtr PageText_Search__SWIG_0(HandleRef jarg1, string jarg2, uint jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PageText_Search__SWIG_1___")] public static extern IntPtr PageText_Search__SWIG_1(HandleRef jarg1, string jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_AddAnnot___")] public static extern void Page_AddAnnot(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_FlushModifiedContent___")] public static extern void Page_FlushModifiedContent(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetAnnot___")] public static extern IntPtr Page_GetAnnot(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetAnnotIndex___")] public static extern uint Page_GetAnnotIndex(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetArtBox___")] public static extern IntPtr Page_GetArtBox(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetBleedBox___")] public static extern IntPtr Page_GetBleedBox(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetContent___")] public static extern IntPtr Page_GetContent(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetDevSpacePageBox__SWIG_0___")] public static extern IntPtr Page_GetDevSpacePageBox__SWIG_0(HandleRef jarg1, float jarg2, int jarg3, float jarg4);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetDevSpacePageBox__SWIG_1___")] public static extern IntPtr Page_GetDevSpacePageBox__SWIG_1(HandleRef jarg1, float jarg2, int jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_GetDevSpacePageBox__SWIG_2___")] public static extern IntPtr Page_GetDevSpacePageBox__SWIG_2(HandleRef jarg1, float jarg2);
@@ -1148,7 +1107,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetArtBox___")] public static extern void Page_SetArtBox(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetBleedBox___")] public static extern void Page_SetBleedBox(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetContentModified__SWIG_0___")] public static extern void Page_SetContentModified__SWIG_0(HandleRef jarg1, bool jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetContentModified__SWIG_1___")] public static extern void Page_SetContentModified__SWIG_1(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetCropBox___")] public static extern void Page_SetCropBox(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetMediaBox___")] public static extern void Page_SetMediaBox(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Page_SetTrimBox___")] public static extern void Page_SetTrimBox(HandleRef jarg1, HandleRef jarg2);
@@ -1205,7 +1163,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_Mul___")] public static extern void PointF_Mul(HandleRef jarg1, float jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_Offset___")] public static extern void PointF_Offset(HandleRef jarg1, float jarg2, float jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_Round___")] public static extern IntPtr PointF_Round(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_SWIGUpcast___")] public static extern IntPtr PointF_SWIGUpcast(IntPtr jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_TestSide___")] public static extern float PointF_TestSide(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_VectorAngleBetween___")] public static extern float PointF_VectorAngleBetween(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_PointF_VectorCrossProduct___")] public static extern float PointF_VectorCrossProduct(HandleRef jarg1, HandleRef jarg2);
@@ -1316,9 +1273,7 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_RenderMonitor_IsCancelled___")] public static extern bool RenderMonitor_IsCancelled(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_RenderMonitor_OnUpdated___")] public static extern void RenderMonitor_OnUpdated(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_RenderMonitor_director_connect___")] public static extern void RenderMonitor_director_connect(HandleRef jarg1, RenderMonitor.SwigDelegateRenderMonitor_0 jarg2, RenderMonitor.SwigDelegateRenderMonitor_1 jarg3);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SWIG_csharp_bytes_to_c___")] public static extern IntPtr SWIG_csharp_bytes_to_c(byte[] jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SWIG_csharp_floats_to_c___")] public static extern IntPtr SWIG_csharp_floats_to_c(float[] jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SWIG_vector_bytes_out_to_array___")] public static extern byte[] SWIG_vector_bytes_out_to_array(IntPtr jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SWIG_vector_floats_out_to_array___")] public static extern float[] SWIG_vector_floats_out_to_array(IntPtr jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Shading_CreateFromPdfObject___")] public static extern IntPtr Shading_CreateFromPdfObject(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_Shading_GetAntiAlias___")] public static extern bool Shading_GetAntiAlias(HandleRef jarg1);
@@ -1335,7 +1290,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignHandler_GetNumCerts___")] public static extern uint SignHandler_GetNumCerts(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignHandler_GetSubFilter___")] public static extern string SignHandler_GetSubFilter(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignHandler_Sign___")] public static extern IntPtr SignHandler_Sign(HandleRef jarg1, pdfcore.MarshalBuffer jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignHandler_director_connect___")] public static extern void SignHandler_director_connect(HandleRef jarg1, SignHandler.SwigDelegateSignHandler_0 jarg2, SignHandler.SwigDelegateSignHandler_1 jarg3, SignHandler.SwigDelegateSignHandler_2 jarg4, SignHandler.SwigDelegateSignHandler_3 jarg5, SignHandler.SwigDelegateSignHandler_4 jarg6, SignHandler.SwigDelegateSignHandler_5 jarg7, SignHandler.SwigDelegateSignHandler_6 jarg8);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignValidationOptions_AddTrustAnchor___")] public static extern void SignValidationOptions_AddTrustAnchor(HandleRef jarg1, IntPtr jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignValidationOptions_requireRevocation_get___")] public static extern bool SignValidationOptions_requireRevocation_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_SignValidationOptions_requireRevocation_set___")] public static extern void SignValidationOptions_requireRevocation_set(HandleRef jarg1, bool jarg2);
@@ -1382,12 +1336,8 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_GetUserPassword___")] public static extern string StdSecurityParams_GetUserPassword(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_HasPasswords___")] public static extern bool StdSecurityParams_HasPasswords(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_ResetToDefault___")] public static extern void StdSecurityParams_ResetToDefault(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_SWIGUpcast___")] public static extern IntPtr StdSecurityParams_SWIGUpcast(IntPtr jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_SetCryptMethod__SWIG_0___")] public static extern void StdSecurityParams_SetCryptMethod__SWIG_0(HandleRef jarg1, string jarg2, int jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_SetCryptMethod__SWIG_1___")] public static extern void StdSecurityParams_SetCryptMethod__SWIG_1(HandleRef jarg1, string jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_SetOwnerPassword___")] public static extern void StdSecurityParams_SetOwnerPassword(HandleRef jarg1, string jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_SetPermissions___")] public static extern void StdSecurityParams_SetPermissions(HandleRef jarg1, int jarg2, int jarg3, int jarg4);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_SetUserPassword___")] public static extern void StdSecurityParams_SetUserPassword(HandleRef jarg1, string jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_modifyFlags_get___")] public static extern uint StdSecurityParams_modifyFlags_get(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StdSecurityParams_modifyFlags_set___")] public static extern void StdSecurityParams_modifyFlags_set(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_StructTreeElement_AddClass___")] public static extern void StructTreeElement_AddClass(HandleRef jarg1, string jarg2);
@@ -1466,18 +1416,13 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetBBox___")] public static extern IntPtr TextRun_GetBBox(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetCharQuad___")] public static extern IntPtr TextRun_GetCharQuad(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetCharsRect___")] public static extern IntPtr TextRun_GetCharsRect(HandleRef jarg1, uint jarg2, uint jarg3);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetFont___")] public static extern IntPtr TextRun_GetFont(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetFontSize___")] public static extern float TextRun_GetFontSize(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetGState___")] public static extern IntPtr TextRun_GetGState(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetGlyphIndex___")] public static extern uint TextRun_GetGlyphIndex(HandleRef jarg1, uint jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetMatrix___")] public static extern IntPtr TextRun_GetMatrix(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetNthCharCode___")] public static extern string TextRun_GetNthCharCode(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetNthUnicode___")] public static extern string TextRun_GetNthUnicode(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetNumChars___")] public static extern uint TextRun_GetNumChars(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetOutlineQuad___")] public static extern IntPtr TextRun_GetOutlineQuad(HandleRef jarg1, uint jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetParent___")] public static extern IntPtr TextRun_GetParent(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetText___")] public static extern string TextRun_GetText(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetTextMatrix___")] public static extern IntPtr TextRun_GetTextMatrix(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_GetTextState___")] public static extern IntPtr TextRun_GetTextState(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_InsertChars___")] public static extern void TextRun_InsertChars(HandleRef jarg1, uint jarg2, string jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_InsertUnicodeChars___")] public static extern void TextRun_InsertUnicodeChars(HandleRef jarg1, uint jarg2, string jarg3);
@@ -1493,37 +1438,27 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TextRun_SetTextState___")] public static extern void TextRun_SetTextState(HandleRef jarg1, HandleRef jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TimestampHandler_EstimateMaxSize___")] public static extern uint TimestampHandler_EstimateMaxSize(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TimestampHandler_GetTimestampToken___")] public static extern IntPtr TimestampHandler_GetTimestampToken(HandleRef jarg1, pdfcore.MarshalBuffer jarg2);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_TimestampHandler_director_connect___")] public static extern void TimestampHandler_director_connect(HandleRef jarg1, TimestampHandler.SwigDelegateTimestampHandler_0 jarg2, TimestampHandler.SwigDelegateTimestampHandler_1 jarg3);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Action___")] public static extern void delete_Action(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_ActionVector___")] public static extern void delete_ActionVector(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Annot___")] public static extern void delete_Annot(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Bitmap___")] public static extern void delete_Bitmap(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Bitmap_LockData___")] public static extern void delete_Bitmap_LockData(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Bookmark___")] public static extern void delete_Bookmark(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Clip___")] public static extern void delete_Clip(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Collection___")] public static extern void delete_Collection(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Color___")] public static extern void delete_Color(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_ColorSpace___")] public static extern void delete_ColorSpace(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Content___")] public static extern void delete_Content(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_DictEnumerator___")] public static extern void delete_DictEnumerator(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_DocumentAssembler___")] public static extern void delete_DocumentAssembler(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_DocumentOptimizer___")] public static extern void delete_DocumentOptimizer(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Element___")] public static extern void delete_Element(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_FileSpec___")] public static extern void delete_FileSpec(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Font___")] public static extern void delete_Font(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_FormField___")] public static extern void delete_FormField(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Function___")] public static extern void delete_Function(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_GState___")] public static extern void delete_GState(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_IDataSource___")] public static extern void delete_IDataSource(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_LTVHandler___")] public static extern void delete_LTVHandler(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Matrix___")] public static extern void delete_Matrix(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OCConfig___")] public static extern void delete_OCConfig(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OCContext___")] public static extern void delete_OCContext(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OCGroup___")] public static extern void delete_OCGroup(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OCGroupVector___")] public static extern void delete_OCGroupVector(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OCMembership___")] public static extern void delete_OCMembership(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OCRuntimeUsageEvaluator___")] public static extern void delete_OCRuntimeUsageEvaluator(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Object___")] public static extern void delete_Object(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OutlineEnumMonitor___")] public static extern void delete_OutlineEnumMonitor(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_OutputIntent___")] public static extern void delete_OutputIntent(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDAnnotBorder___")] public static extern void delete_PDAnnotBorder(HandleRef jarg1);
@@ -1535,7 +1470,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDECieXYZ___")] public static extern void delete_PDECieXYZ(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDECieXYZTriple___")] public static extern void delete_PDECieXYZTriple(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDEDash___")] public static extern void delete_PDEDash(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDEFontMetrics___")] public static extern void delete_PDEFontMetrics(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDEGlyphVertMetric___")] public static extern void delete_PDEGlyphVertMetric(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDEImageAttrs___")] public static extern void delete_PDEImageAttrs(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDENumRange___")] public static extern void delete_PDENumRange(HandleRef jarg1);
@@ -1543,7 +1477,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDETextState___")] public static extern void delete_PDETextState(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDEType3GlyphInfo___")] public static extern void delete_PDEType3GlyphInfo(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDFOptimizeOptions___")] public static extern void delete_PDFOptimizeOptions(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDFontInfo___")] public static extern void delete_PDFontInfo(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDInkList___")] public static extern void delete_PDInkList(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDLineEnding___")] public static extern void delete_PDLineEnding(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PDMatrix___")] public static extern void delete_PDMatrix(HandleRef jarg1);
@@ -1560,7 +1493,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PageTextChar___")] public static extern void delete_PageTextChar(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PageTextRangeVector___")] public static extern void delete_PageTextRangeVector(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Pattern___")] public static extern void delete_Pattern(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PointF___")] public static extern void delete_PointF(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PointFVector___")] public static extern void delete_PointFVector(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PointFVectorVector___")] public static extern void delete_PointFVectorVector(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_PointI___")] public static extern void delete_PointI(HandleRef jarg1);
@@ -1571,18 +1503,13 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_RenderContext___")] public static extern void delete_RenderContext(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_RenderMonitor___")] public static extern void delete_RenderMonitor(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Shading___")] public static extern void delete_Shading(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_SignHandler___")] public static extern void delete_SignHandler(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_SignValidationOptions___")] public static extern void delete_SignValidationOptions(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_SignValidationResult___")] public static extern void delete_SignValidationResult(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_SizeI___")] public static extern void delete_SizeI(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_SoftMask___")] public static extern void delete_SoftMask(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_StdSecurityParams___")] public static extern void delete_StdSecurityParams(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_StructTreeElement___")] public static extern void delete_StructTreeElement(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_StructTreeRoot___")] public static extern void delete_StructTreeRoot(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_TextRun___")] public static extern void delete_TextRun(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_TimestampHandler___")] public static extern void delete_TimestampHandler(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_UintVector___")] public static extern void delete_UintVector(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_XObject___")] public static extern void delete_XObject(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_kPDAnnotBorderMaxDashes_get___")] public static extern int kPDAnnotBorderMaxDashes_get();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_kPDAnnotFlagHidden_get___")] public static extern int kPDAnnotFlagHidden_get();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_kPDAnnotFlagInvisible_get___")] public static extern int kPDAnnotFlagInvisible_get();
@@ -1781,7 +1708,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDECieXYZTriple___")] public static extern IntPtr new_PDECieXYZTriple();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDEFontMetrics___")] public static extern IntPtr new_PDEFontMetrics();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDEGlyphVertMetric___")] public static extern IntPtr new_PDEGlyphVertMetric();
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDFontInfo___")] public static extern IntPtr new_PDFontInfo();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDInkList___")] public static extern IntPtr new_PDInkList();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDLineEnding___")] public static extern IntPtr new_PDLineEnding();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PDMatrix___")] public static extern IntPtr new_PDMatrix();
@@ -1806,7 +1732,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointFVector__SWIG_2___")] public static extern IntPtr new_PointFVector__SWIG_2(int jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointF__SWIG_0___")] public static extern IntPtr new_PointF__SWIG_0();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointF__SWIG_1___")] public static extern IntPtr new_PointF__SWIG_1(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointF__SWIG_2___")] public static extern IntPtr new_PointF__SWIG_2(float jarg1, float jarg2);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointF__SWIG_3___")] public static extern IntPtr new_PointF__SWIG_3(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointF__SWIG_4___")] public static extern IntPtr new_PointF__SWIG_4(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_PointI__SWIG_2___")] public static extern IntPtr new_PointI__SWIG_2(int jarg1, int jarg2);
@@ -1830,7 +1755,6 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_RenderMonitor___")] public static extern IntPtr new_RenderMonitor();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_Shading__SWIG_0___")] public static extern IntPtr new_Shading__SWIG_0();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_Shading__SWIG_1___")] public static extern IntPtr new_Shading__SWIG_1(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SignHandler___")] public static extern IntPtr new_SignHandler();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SignValidationOptions___")] public static extern IntPtr new_SignValidationOptions();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SignValidationResult___")] public static extern IntPtr new_SignValidationResult();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SizeF__SWIG_0___")] public static extern IntPtr new_SizeF__SWIG_0();
@@ -1844,12 +1768,10 @@ internal partial class pdfcorePINVOKE {
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SizeI__SWIG_3___")] public static extern IntPtr new_SizeI__SWIG_3(HandleRef jarg1);
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SoftMask__SWIG_0___")] public static extern IntPtr new_SoftMask__SWIG_0();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_SoftMask__SWIG_1___")] public static extern IntPtr new_SoftMask__SWIG_1(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_StdSecurityParams___")] public static extern IntPtr new_StdSecurityParams();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_StructTreeElement___")] public static extern IntPtr new_StructTreeElement();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_StructTreeRoot___")] public static extern IntPtr new_StructTreeRoot();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_TextRun__SWIG_0___")] public static extern IntPtr new_TextRun__SWIG_0();
   [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_TextRun__SWIG_1___")] public static extern IntPtr new_TextRun__SWIG_1(HandleRef jarg1);
-  [DllImport("pdfcore_dotnet", EntryPoint="CSharp_TelranixfPdf_new_TimestampHandler___")] public static extern IntPtr new_TimestampHandler();
 }
 
 }

@@ -50,26 +50,14 @@ internal partial class pdfstamperPINVOKE {
     }
   }
 
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_Create__SWIG_0___")] public static extern IntPtr Stamper_Create__SWIG_0(int jarg1, float jarg2, float jarg3);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_Create__SWIG_1___")] public static extern IntPtr Stamper_Create__SWIG_1(int jarg1, float jarg2);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_Create__SWIG_2___")] public static extern IntPtr Stamper_Create__SWIG_2(int jarg1);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_DeleteStamps__SWIG_0___")] public static extern void Stamper_DeleteStamps__SWIG_0(HandleRef jarg1, pdfcore.MarshalBuffer jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_DeleteStamps__SWIG_1___")] public static extern void Stamper_DeleteStamps__SWIG_1(HandleRef jarg1);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_HasStamps__SWIG_0___")] public static extern bool Stamper_HasStamps__SWIG_0(HandleRef jarg1, pdfcore.MarshalBuffer jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_HasStamps__SWIG_1___")] public static extern bool Stamper_HasStamps__SWIG_1(HandleRef jarg1);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetAlignment___")] public static extern void Stamper_SetAlignment(HandleRef jarg1, int jarg2, int jarg3);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetAsAnnotation___")] public static extern void Stamper_SetAsAnnotation(HandleRef jarg1, bool jarg2);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetAsBackground___")] public static extern void Stamper_SetAsBackground(HandleRef jarg1, bool jarg2);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetFont___")] public static extern void Stamper_SetFont(HandleRef jarg1, HandleRef jarg2);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetFontColor___")] public static extern void Stamper_SetFontColor(HandleRef jarg1, uint jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetName___")] public static extern void Stamper_SetName(HandleRef jarg1, string jarg2);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetOpacity___")] public static extern void Stamper_SetOpacity(HandleRef jarg1, float jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetPosition__SWIG_0___")] public static extern void Stamper_SetPosition__SWIG_0(HandleRef jarg1, float jarg2, float jarg3, bool jarg4);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetPosition__SWIG_1___")] public static extern void Stamper_SetPosition__SWIG_1(HandleRef jarg1, float jarg2, float jarg3);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetRotation___")] public static extern void Stamper_SetRotation(HandleRef jarg1, float jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetSize___")] public static extern void Stamper_SetSize(HandleRef jarg1, int jarg2, float jarg3, float jarg4);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetTextAlignment___")] public static extern void Stamper_SetTextAlignment(HandleRef jarg1, int jarg2);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_SetTextOutline___")] public static extern void Stamper_SetTextOutline(HandleRef jarg1, uint jarg2, float jarg3);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_ShowsInLayersPanel___")] public static extern void Stamper_ShowsInLayersPanel(HandleRef jarg1, bool jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_ShowsOnPrint___")] public static extern void Stamper_ShowsOnPrint(HandleRef jarg1, bool jarg2);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_ShowsOnScreen___")] public static extern void Stamper_ShowsOnScreen(HandleRef jarg1, bool jarg2);
@@ -77,11 +65,7 @@ internal partial class pdfstamperPINVOKE {
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampImageFromFile__SWIG_1___")] public static extern void Stamper_StampImageFromFile__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampImage__SWIG_0___")] public static extern void Stamper_StampImage__SWIG_0(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, pdfcore.MarshalBuffer jarg4);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampImage__SWIG_1___")] public static extern void Stamper_StampImage__SWIG_1(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampPage__SWIG_0___")] public static extern void Stamper_StampPage__SWIG_0(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, uint jarg4, pdfcore.MarshalBuffer jarg5);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampPage__SWIG_1___")] public static extern void Stamper_StampPage__SWIG_1(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, uint jarg4);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampText__SWIG_0___")] public static extern void Stamper_StampText__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3, pdfcore.MarshalBuffer jarg4);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_Stamper_StampText__SWIG_1___")] public static extern void Stamper_StampText__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3);
-  [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_delete_Stamper___")] public static extern void delete_Stamper(HandleRef jarg1);
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_new_Stamper__SWIG_0___")] public static extern IntPtr new_Stamper__SWIG_0();
   [DllImport("pdfstamper_dotnet", EntryPoint="CSharp_TelranixfPdf_new_Stamper__SWIG_1___")] public static extern IntPtr new_Stamper__SWIG_1(HandleRef jarg1);
 }

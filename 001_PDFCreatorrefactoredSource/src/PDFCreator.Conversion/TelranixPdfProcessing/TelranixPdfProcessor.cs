@@ -167,10 +167,13 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
 
         protected override void DoSignEncryptAndConvertPdfAAndWritePdf(Job job)
         {
+            using var securityParams = new StdSecurityParams();
+            new Encrypter().SetEncryption(securityParams, job.Profile, job.Passwords);
             var documentContext = _telranixDocumentContextHelper.BuildDocumentContextForTelranix(job, "_updateMetadata-SetStartPage", useOutputFileName: true);
 
             UpdateMetadata(documentContext.TelranixDocument, job);
             SetStartPage(documentContext.TelranixDocument, job);
+            documentContext.TelranixDocument.SetStandardSecurityParams(securityParams);
 
             if (job.Profile.OutputFormat.IsPdfA())
             {

@@ -165,17 +165,17 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                             int numTextRuns = affectedFragmentIndexes.Count;
                             while (numTextRuns-- > 0)
                             {
-                                element.TextRemoveRun((uint)affectedFragmentIndexes[0].TextRunIndex);
+                                element.TextRemoveRun((uint)affectedFragmentIndexes[numTextRuns].TextRunIndex);
                             }
 
-                            DecrementIndexesOfTextElementAt(parsedTokens, textElementIndex, affectedFragmentIndexes.Count);
+                            DecrementIndexesOfTextElementAt(parsedTokens, textElementIndex, affectedFragmentIndexes.Count, affectedFragmentIndexes[0].TextRunIndex);
                         }
                     }
                 }
             }
         }
 
-        public static void DecrementIndexesOfTextElementAt(IEnumerable<ParsedToken> parsedTokens, uint textElementIndex, int affectedIndexesLength)
+        public static void DecrementIndexesOfTextElementAt(IEnumerable<ParsedToken> parsedTokens, uint textElementIndex, int affectedIndexesLength, int firstAffectedIndex)
         {
             foreach (var parsedToken in parsedTokens)
             {
@@ -184,7 +184,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                     var fragmentIndex = parsedToken.AffectedFragmentIndexes[i];
                     if (fragmentIndex.TextElementIndex == textElementIndex)
                     {
-                        if (fragmentIndex.TextRunIndex - affectedIndexesLength >= 0)
+                        if (fragmentIndex.TextRunIndex - affectedIndexesLength >= firstAffectedIndex)
                         {
                             parsedToken.AffectedFragmentIndexes[i].TextRunIndex -= affectedIndexesLength;
                         }
@@ -217,6 +217,10 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                         if (parserStateContentElement.Content.Count > 0)
                         {
                             outElements.Add(parserStateContentElement);
+                        }
+                        else
+                        {
+                            outElements.Add(new ParserStateContentElement());
                         }
                     }
                     else

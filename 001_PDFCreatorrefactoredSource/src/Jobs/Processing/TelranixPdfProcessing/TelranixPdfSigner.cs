@@ -134,7 +134,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                                 using (var imageXObject = document.CreateImageXObject(Telranix.Pdf.Bitmap.LoadFromFile(signatureSettings.BackgroundImageFile)))
                                 using (var imageElement = Element.CreateXObject(imageXObject))
                                 {
-                                    imageElement.SetMatrix(Matrix.Scaling(100));
+                                    imageElement.SetMatrix(Matrix.Scaling(rect.GetWidth(), rect.GetHeight()));
                                     content.AppendElement(imageElement);
                                 }
 
@@ -145,7 +145,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                                         new RectF(rect.GetSize()), fontInfo, fontSize, fontColor));
                                     break;
                                 case DisplaySignature.GraphicAndName:
-                                    content.AppendElement(Element.LayoutText(document, "",
+                                    content.AppendElement(Element.LayoutText(document, certificateName,
                                         new RectF(rect.GetSize()), fontInfo, fontSize, fontColor));
                                     break;
                                 case DisplaySignature.GraphicAndDescription:
