@@ -102,6 +102,17 @@ namespace PDFCreator.Conversion.Tests
         }
 
         [Fact]
+        public void MergePDFs_WithAMissingSource_KeepsTheTarget()
+        {
+            var target = MakePdf("target.pdf", 300, 301);
+
+            var ex = Assert.Throws<ProcessingException>(() => _processor.MergePDFs(target, Path.Combine(Path.GetDirectoryName(target), "missing.pdf"), new JobPasswords()));
+
+            Assert.Equal(ErrorCode.Telranix_Attachment_LocateMethodError, ex.ErrorCode);
+            Assert.Equal(new double[] { 300, 301 }, PageWidths(target));
+        }
+
+        [Fact]
         public void ApplyPreviewChanges_RotatesAndExcludesPages()
         {
             var job = MakeJob(300, 301, 302);

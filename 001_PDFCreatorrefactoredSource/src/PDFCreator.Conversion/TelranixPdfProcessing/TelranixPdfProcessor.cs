@@ -158,7 +158,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
             {
                 if (File.Exists(documentContext.TempFileName))
                 {
-                    File.Delete(documentContext.TempFileName);
+                    File.Move(documentContext.TempFileName, documentContext.OriginalFileName, true);
                 }
                 Logger.Trace(ex.Message);
                 throw;
