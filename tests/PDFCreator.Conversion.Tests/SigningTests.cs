@@ -112,6 +112,31 @@ namespace PDFCreator.Conversion.Tests
             Assert.Equal(DigestUtilities.CalculateDigest("SHA-256", signer.GetSignature()), token.TimeStampInfo.GetMessageImprintDigest());
         }
 
+        [Fact]
+        public void FinalWrite_WithSecurityAndSignature_EncryptsAndSignsTheOneOutput()
+        {
+            var job = MakeSigningJob(1);
+            job.Profile.PdfSettings.Security.Enabled = true;
+            job.Profile.PdfSettings.Security.EncryptionLevel = EncryptionLevel.Bit256Aes;
+            job.Profile.PdfSettings.Security.OwnerPassword = "owner";
+            job.Profile.PdfSettings.Security.RequireUserPassword = true;
+            job.Passwords.PdfUserPassword = "user";
+
+            _processor.SignEncryptConvertPdfAAndWriteFile(job);
+
+            Assert.ThrowsAny<Exception>(() => PdfReader.Open(job.OutputFile, PdfDocumentOpenMode.Import));
+            var output = PdfReader.Open(job.OutputFile, "user", PdfDocumentOpenMode.Import);
+            Assert.Equal(5, output.SecurityHandler.Elements.GetInteger("/V"));
+            var file = File.ReadAllBytes(job.OutputFile);
+            var byteRange = SignatureField(output).Elements.GetDictionary("/V").Elements.GetArray("/ByteRange").Elements.Select(item => ((PdfInteger)item).Value).ToArray();
+            Assert.Equal(file.Length, byteRange[2] + byteRange[3]);
+            var signedBytes = file.Take(byteRange[1]).Concat(file.Skip(byteRange[2])).ToArray();
+            var contents = Convert.FromHexString(Encoding.ASCII.GetString(file, byteRange[1] + 1, byteRange[2] - byteRange[1] - 2));
+            var cms = new CmsSignedData(new CmsProcessableByteArray(signedBytes), Org.BouncyCastle.Asn1.Cms.ContentInfo.GetInstance(new Asn1InputStream(contents).ReadObject()));
+            var signer = cms.GetSignerInfos().GetSigners().Single();
+            Assert.True(signer.Verify(cms.GetCertificates().EnumerateMatches(signer.SignerID).Single()));
+        }
+
         [Theory]
         [InlineData(SignaturePage.LastPage, 1, 2)]
         [InlineData(SignaturePage.CustomPage, 2, 1)]

@@ -173,7 +173,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
 
             UpdateMetadata(documentContext.TelranixDocument, job);
             SetStartPage(documentContext.TelranixDocument, job);
-            documentContext.TelranixDocument.SetStandardSecurityParams(securityParams);
+            if (!job.Profile.PdfSettings.Signature.Enabled) documentContext.TelranixDocument.SetStandardSecurityParams(securityParams);
 
             if (job.Profile.OutputFormat.IsPdfA())
             {
@@ -183,7 +183,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
             {
                 _telranixDocumentContextHelper.WriteDocumentContextForTelranix(documentContext);
             }
-            SignPdf(job);
+            SignPdf(job, securityParams);
         }
 
         private static void SetStartPage(Document document, Job job)
@@ -196,13 +196,14 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
             document.SetOpenDestination(pageDest);
         }
 
-        private void SignPdf(Job job)
+        private void SignPdf(Job job, StdSecurityParams securityParams)
         {
             if (!job.Profile.PdfSettings.Signature.Enabled)
                 return;
 
             var documentContext = _telranixDocumentContextHelper.BuildDocumentContextForTelranix(job, "_signed", useOutputFileName: false);
             var signer = new TelranixPdfSigner(_certificateManager, new TimeServerTelranix());
+            documentContext.TelranixDocument.SetStandardSecurityParams(securityParams);
 
             signer.SignPdfFile(documentContext.TelranixDocument, job.Profile, job.Passwords, job.Accounts, documentContext.OriginalFileName,
                 documentContext.Version);
