@@ -17,7 +17,6 @@ namespace taldario.PDFCreator.Setup.GUI.Helper
     public class ReleaseInfo
     {
         public Version Version { get; set; }
-        public string Changes { get; set; }
     }
 
     public interface IUpdateManager
