@@ -70,6 +70,7 @@ namespace Setup.Tests
                 new LicenseStatusHelper(), null, null, null, new InstallDirectoryHelper(Edition), new taldario.PDFCreator.Setup.GUI.Banners.BannerManagerFactory(),
                 new ShowLicenseCommand(Edition, null, null), null, null, null);
             _ = vm.ExecuteWorkflowStep(new SetupWorkflowContext(new UserInput(), new SetupStatus()));
+            Assert.Contains(vm.CurrentLanguage, vm.Languages);
 
             vm.LicenseKey = "not-a-key";
             Assert.Equal(vm.Translation.InvalidLicenseKeySyntax, vm.LicenseStatus.StatusString);
@@ -118,15 +119,20 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void HigherVersionInstalled_StopsOnlyAboveTheSetupVersion()
+        public void HigherVersionInstalled_StopsOnlyAboveTheSetupVersionAndUpdatesBelow()
         {
             var fake = new WorkflowFake();
             var currentVersionHelper = new CurrentVersionHelper(new SetupRunner());
             var condition = new HigherVersionInstalledCondition(fake, currentVersionHelper, new TranslationUpdater(), null);
             var context = new SetupWorkflowContext(new UserInput(), new SetupStatus());
 
+            fake.InstalledVersion = new Version(0, 0);
+            Assert.Equal(ExitReason.Success, condition.CheckCondition(false, context));
+            Assert.False(context.SetupStatus.IsUpdate);
+
             fake.InstalledVersion = currentVersionHelper.GetApplicationVersion();
             Assert.Equal(ExitReason.Success, condition.CheckCondition(false, context));
+            Assert.True(context.SetupStatus.IsUpdate);
 
             fake.InstalledVersion = new Version(fake.InstalledVersion.Major + 1, 0);
             Assert.Equal(ExitReason.InternalError, condition.CheckCondition(false, context));

@@ -704,6 +704,7 @@ namespace taldario.PDFCreator.Setup.GUI.ViewModels
             }
 
             RaisePropertyChanged(nameof(LanguageNotInSetupToolTipText));
+            RaisePropertyChanged(nameof(IsUpdate));
             RaisePropertyChanged(nameof(InstallButtonText));
             RaisePropertyChanged(nameof(InstallPdfArchitectText));
         }

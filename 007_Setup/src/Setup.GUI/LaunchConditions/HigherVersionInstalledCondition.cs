@@ -1,3 +1,4 @@
+using System;
 using NLog;
 using taldario.Obsidian;
 using taldario.PDFCreator.Setup.GUI.Interactions;
@@ -9,7 +10,7 @@ using taldario.PDFCreator.Setup.Shared.Translations;
 
 namespace taldario.PDFCreator.Setup.GUI.LaunchConditions
 {
-    /// <summary>The setup does not downgrade: a higher installed version has to be uninstalled first.</summary>
+    /// <summary>The setup does not downgrade: a higher installed version has to be uninstalled first; a lower or the same one is updated.</summary>
     public class HigherVersionInstalledCondition : ILaunchCondition
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
@@ -32,7 +33,10 @@ namespace taldario.PDFCreator.Setup.GUI.LaunchConditions
             var installedVersion = _registryHelper.GetInstalledVersion();
             var currentVersion = _currentVersionHelper.GetApplicationVersion();
             if (installedVersion <= currentVersion)
+            {
+                context.SetupStatus.IsUpdate = installedVersion > new Version(0, 0);
                 return ExitReason.Success;
+            }
 
             Logger.Error($"PDFCreator {installedVersion} is installed, which is higher than {currentVersion}");
             if (isInteractive)

@@ -9,13 +9,23 @@ namespace taldario.PDFCreator.Setup.GUI.Views
     public partial class MainWindow : Window
     {
         private readonly MainWindowViewModel _viewModel;
+        private bool _closingRequested;
 
         public MainWindow(MainWindowViewModel viewModel, IWindowHandleProvider windowHandleProvider)
         {
             _viewModel = viewModel;
             DataContext = viewModel;
             InitializeComponent();
-            viewModel.ClosingRequest += (sender, args) => Close();
+            viewModel.ClosingRequest += (sender, args) => CloseWindow();
+            Closing += (sender, args) =>
+            {
+                // The frame's close box follows the view model's close button: hidden, asking first, or closing
+                if (_closingRequested)
+                    return;
+                args.Cancel = true;
+                if (_viewModel.ShowCloseButton)
+                    Dispatcher.InvokeAsync(() => _viewModel.CloseWindowCommand.Execute(null));
+            };
             SourceInitialized += (sender, args) => windowHandleProvider.WindowHandle = new WindowInteropHelper(this).Handle;
         }
 
@@ -25,9 +35,15 @@ namespace taldario.PDFCreator.Setup.GUI.Views
             Loaded += async (sender, args) =>
             {
                 await _viewModel.Run(context);
-                Close();
+                CloseWindow();
             };
             ShowDialog();
+        }
+
+        private void CloseWindow()
+        {
+            _closingRequested = true;
+            Close();
         }
     }
 }

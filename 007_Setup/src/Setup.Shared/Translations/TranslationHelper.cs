@@ -31,7 +31,14 @@ namespace taldario.PDFCreator.Setup.Shared.Translations
     {
         private static readonly string LanguageFolder = Path.Combine(AppContext.BaseDirectory, "Languages");
 
+        private List<Language> _languages;
+
         public IEnumerable<Language> GetAvailableLanguages()
+        {
+            return _languages ??= FindLanguages();
+        }
+
+        private static List<Language> FindLanguages()
         {
             var files = Directory.Exists(LanguageFolder) ? Directory.GetFiles(LanguageFolder, "*.po") : new string[0];
             var isoCodes = files.Select(Path.GetFileNameWithoutExtension).Where(iso2 => iso2 != "en").Prepend("en");
