@@ -1,4 +1,9 @@
 using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using taldario.PDFCreator.Setup.GUI;
 using taldario.PDFCreator.Setup.GUI.Commands;
@@ -139,10 +144,77 @@ namespace Setup.Tests
             Assert.Equal(ExitReason.InternalError, context.SetupStatus.ExitReason);
         }
 
-        private class WorkflowFake : ILaunchCondition, IMainWindowLauncher, IVerySilentInstaller, IGuiInstallCheckRunner, ITerminalServerDetection, IPDFCreatorRegistryHelper
+        [Fact]
+        public void ArchitectSecondChance_NotOfferedWhenTheEditionMustNotOfferIt()
+        {
+            var fake = new WorkflowFake();
+            var context = new SetupWorkflowContext(new UserInput { PdfArchitectIsSelected = false }, new SetupStatus());
+
+            Assert.True(new ArchitectSecondChanceViewModel(new TranslationUpdater(), fake, new EditionFake(), null).IsStepRequired(context));
+            Assert.False(new ArchitectSecondChanceViewModel(new TranslationUpdater(), fake,
+                new EditionFake { OfferPdfArchitect = PdfArchitectOfferOptions.Override }, null).IsStepRequired(context));
+        }
+
+        [Fact]
+        public void InstallResult_OnlyASuccessfulMsiExitIsInstalledSuccessfully()
+        {
+            foreach (var (msiExitCode, success) in new[] { (0, true), (3010, true), (1603, false), (1223, false) })
+            {
+                var result = InstallResult.FromMsiExitCode(msiExitCode);
+                var status = new SetupStatus { ExitReason = result.ExitReason, ExitStatus = result.ExitStatus };
+                Assert.Equal(success, status.InstalledSuccessfully());
+            }
+        }
+
+        [Fact]
+        public async Task DownloadSetup_ConnectionLost_ReturnsNullAndLeavesNoPartialFile()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            var edition = new EditionFake { SetupDownloadUrl = $"http://localhost:{((IPEndPoint)server.LocalEndpoint).Port}/Setup-{Guid.NewGuid()}.exe" };
+            var serve = Task.Run(async () =>
+            {
+                using var client = await server.AcceptTcpClientAsync();
+                var stream = client.GetStream();
+                await stream.ReadAsync(new byte[4096]);
+                await stream.WriteAsync(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100000\r\n\r\n" + new string('x', 1000)));
+            });
+
+            var path = await new SetupDownloadHelper().DownloadSetup(edition, CancellationToken.None, new Progress<float>());
+            await serve;
+            server.Stop();
+
+            Assert.Null(path);
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), Path.GetFileName(new Uri(edition.SetupDownloadUrl).LocalPath))));
+        }
+
+        private class EditionFake : IEditionProperties
+        {
+            public string InstallFolderName => "PDFCreator";
+            public string Campaign => "";
+            public string InstallCheckProductID => "";
+            public string EditionName => "";
+            public string ProductName => "";
+            public string GetLicenseUrl => "";
+            public string LicenseAgreementUrl => "";
+            public string UpdateInfoUrl => "";
+            public string SetupDownloadUrl { get; set; }
+            public string CustomText => "";
+            public string TrialExpireDate => "";
+            public taldario.PDFCreator.Setup.Shared.Edition PDFCreatorEdition => default;
+            public PdfArchitectOfferOptions OfferPdfArchitect { get; set; } = PdfArchitectOfferOptions.IfPDFCreatorIsInstalled;
+            public bool OfferImages2Pdf => true;
+            public bool WindowsExplorerIntegration => true;
+            public bool ShowProxyConfig => true;
+        }
+
+        private class WorkflowFake : IPdfArchitectHelper, ILaunchCondition, IMainWindowLauncher, IVerySilentInstaller, IGuiInstallCheckRunner, ITerminalServerDetection, IPDFCreatorRegistryHelper
         {
             public bool? WasInteractive, Installed, InstallCheckSent;
             public Version InstalledVersion;
+
+            public Version GetInstalledPdfArchitectVersion() => null;
+            public bool IsLatestVersionIsInstalled() => false;
 
             public ExitReason CheckCondition(bool isInteractive, SetupWorkflowContext context)
             {

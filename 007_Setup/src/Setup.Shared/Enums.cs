@@ -14,7 +14,8 @@ namespace taldario.PDFCreator.Setup.Shared
         Cancel,
         ChecksSuccessful,
         UserCancelledUAC,
-        MissingPrivilegesToInstall
+        MissingPrivilegesToInstall,
+        Error
     }
 
     public enum WorkflowStep

@@ -18,7 +18,8 @@ namespace taldario.PDFCreator.Setup.GUI
         {
             try
             {
-                var appPath = Registry.LocalMachine.OpenSubKey($@"SOFTWARE\taldario\{_editionProperties.InstallFolderName}\Program")?.GetValue("ApplicationPath")?.ToString();
+                using var key = Registry.LocalMachine.OpenSubKey($@"SOFTWARE\taldario\{_editionProperties.InstallFolderName}\Program");
+                var appPath = key?.GetValue("ApplicationPath")?.ToString();
 
                 return !string.IsNullOrEmpty(appPath) ? appPath : PathSafe.Combine(Environment.GetEnvironmentVariable("PROGRAMFILES"), _editionProperties.InstallFolderName);
             }

@@ -80,6 +80,7 @@ namespace taldario.PDFCreator.Setup.GUI.Helper
         /// <returns>The downloaded setup in the temp folder, or null if the download failed.</returns>
         public async Task<string> DownloadSetup(IEditionProperties editionProperties, CancellationToken cancellationToken, IProgress<float> progress)
         {
+            string partialFile = null;
             try
             {
                 using var client = new HttpClient();
@@ -90,6 +91,7 @@ namespace taldario.PDFCreator.Setup.GUI.Helper
 
                 await using var source = await response.Content.ReadAsStreamAsync(cancellationToken);
                 await using var target = File.Create(path);
+                partialFile = path;
                 var buffer = new byte[81920];
                 long done = 0;
                 int read;
@@ -103,8 +105,12 @@ namespace taldario.PDFCreator.Setup.GUI.Helper
 
                 return path;
             }
-            catch (HttpRequestException ex)
+            catch (Exception ex)
             {
+                if (partialFile != null)
+                    File.Delete(partialFile);
+                if (cancellationToken.IsCancellationRequested)
+                    throw;
                 Logger.Warn(ex, "The setup download failed");
                 return null;
             }

@@ -38,7 +38,7 @@ namespace taldario.PDFCreator.Setup.GUI.Installer
                 case 1625: // ERROR_INSTALL_PACKAGE_REJECTED
                     return new InstallResult(exitCode, ExitReason.InternalError, ExitStatus.MissingPrivilegesToInstall);
                 default:
-                    return new InstallResult(exitCode, ExitReason.InternalError, ExitStatus.Success);
+                    return new InstallResult(exitCode, ExitReason.InternalError, ExitStatus.Error);
             }
         }
     }

@@ -22,6 +22,7 @@ namespace taldario.PDFCreator.Setup.GUI
             {
                 case ExitStatus.UserCancelledUAC:
                 case ExitStatus.MissingPrivilegesToInstall:
+                case ExitStatus.Error:
                     return false;
                 case ExitStatus.ChecksSuccessful:
                 case ExitStatus.Success:

@@ -54,6 +54,9 @@ public class ArchitectSecondChanceViewModel
 
     public bool IsStepRequired(SetupWorkflowContext context)
     {
+        if (_editionProperties.OfferPdfArchitect is PdfArchitectOfferOptions.Override or PdfArchitectOfferOptions.No)
+            return false;
+
         return !context.UserInput.PdfArchitectIsSelected
                && !_pdfArchitectHelper.IsLatestVersionIsInstalled();
     }

@@ -45,7 +45,7 @@ public class ErrorViewModel
 
     public bool IsStepRequired(SetupWorkflowContext context)
     {
-        return context.SetupStatus.InstalledSuccessfully();
+        return !context.SetupStatus.InstalledSuccessfully();
     }
 
     public Task ExecuteWorkflowStep(SetupWorkflowContext context)
