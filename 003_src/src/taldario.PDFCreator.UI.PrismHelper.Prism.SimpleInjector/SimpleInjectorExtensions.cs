@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using SimpleInjector;
 
 namespace taldario.PDFCreator.UI.PrismHelper.Prism.SimpleInjector
@@ -10,6 +12,20 @@ namespace taldario.PDFCreator.UI.PrismHelper.Prism.SimpleInjector
         public static void RegisterTypeForNavigation<T>(this Container container, string name) where T : class
         {
             container.Register<T>();
+            NavigationTargets(container)[name ?? typeof(T).Name] = typeof(T);
+        }
+
+        /// <summary>
+        ///     Creates the view registered for navigation under the name.
+        /// </summary>
+        public static object GetNavigationTarget(this Container container, string name)
+        {
+            return container.GetInstance(NavigationTargets(container)[name]);
+        }
+
+        private static Dictionary<string, Type> NavigationTargets(Container container)
+        {
+            return container.ContainerScope.GetOrSetItem(typeof(SimpleInjectorExtensions), (c, key) => new Dictionary<string, Type>());
         }
     }
 }
