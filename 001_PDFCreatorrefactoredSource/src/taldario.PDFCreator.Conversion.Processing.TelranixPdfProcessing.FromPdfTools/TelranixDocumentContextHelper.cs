@@ -42,8 +42,14 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing.FromPd
 
         public void WriteDocumentContextForTelranix(DocumentContext documentContext)
         {
-            documentContext.TelranixDocument.Save(documentContext.OriginalFileName, 0, CancellationToken.None, null, documentContext.Version);
-            documentContext.TelranixDocument.Dispose();
+            try
+            {
+                documentContext.TelranixDocument.Save(documentContext.OriginalFileName, 0, CancellationToken.None, null, documentContext.Version);
+            }
+            finally
+            {
+                documentContext.TelranixDocument.Dispose();
+            }
             File.Delete(documentContext.TempFileName);
         }
 

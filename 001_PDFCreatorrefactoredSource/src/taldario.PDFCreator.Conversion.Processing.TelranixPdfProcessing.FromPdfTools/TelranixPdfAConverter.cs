@@ -10,8 +10,14 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing.FromPd
         /// <summary>Writes the context's document as PDF/A of the job's output format, in place of the helper's write.</summary>
         public void ConvertToPdfA(DocumentContext documentContext, Job job)
         {
-            pdf2pdfa.ConvertPdfToPdfA(documentContext.TelranixDocument, documentContext.OriginalFileName, GetFlavor(job.Profile.OutputFormat));
-            documentContext.TelranixDocument.Dispose();
+            try
+            {
+                pdf2pdfa.ConvertPdfToPdfA(documentContext.TelranixDocument, documentContext.OriginalFileName, GetFlavor(job.Profile.OutputFormat));
+            }
+            finally
+            {
+                documentContext.TelranixDocument.Dispose();
+            }
             File.Delete(documentContext.TempFileName);
         }
 

@@ -33,7 +33,8 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                 {
                     using (var pdfPage = pdfDocument.GetPage(pdfPageIndex))
                     {
-                        var (shouldSplit, shouldDelete, userToken) = ParseContentForTokens(pdfPage.GetContent());
+                        using var pageContent = pdfPage.GetContent();
+                        var (shouldSplit, shouldDelete, userToken) = ParseContentForTokens(pageContent);
 
                         if (shouldSplit || shouldDelete || !userToken.IsEmpty())
                         {

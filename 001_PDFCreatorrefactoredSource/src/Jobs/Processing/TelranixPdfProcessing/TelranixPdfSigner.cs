@@ -131,7 +131,8 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                             if (!string.IsNullOrWhiteSpace(signatureSettings.BackgroundImageFile) &&
                                 signatureSettings.DisplaySignature == DisplaySignature.GraphicAndDescription |
                                 signatureSettings.DisplaySignature == DisplaySignature.GraphicAndName)
-                                using (var imageXObject = document.CreateImageXObject(Telranix.Pdf.Bitmap.LoadFromFile(signatureSettings.BackgroundImageFile)))
+                                using (var backgroundImage = Telranix.Pdf.Bitmap.LoadFromFile(signatureSettings.BackgroundImageFile))
+                                using (var imageXObject = document.CreateImageXObject(backgroundImage))
                                 using (var imageElement = Element.CreateXObject(imageXObject))
                                 {
                                     imageElement.SetMatrix(Matrix.Scaling(rect.GetWidth(), rect.GetHeight()));
@@ -157,9 +158,9 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                             using (var renderingElement = document.CreateFormXObject(content))
                             {
                                 annot.SetAppearance(PDAnnotState.Normal, null, renderingElement);
-                                document.GetPage((uint)signaturePageNumber).AddAnnot(annot);
                                 using (var page = document.GetPage((uint)signaturePageNumber))
                                 {
+                                    page.AddAnnot(annot);
                                     var timestampToken = _timeServerTelranix.GetTimestampResponse(certificate, timeServerAccount);
                                     using (var signHandler = new SigningHelperTelranix(certificate, timestampToken, signatureSettings.SignLocation, signatureSettings.SignContact))
                                     {
@@ -212,12 +213,13 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
             var width = signatureSettings.RightX - signatureSettings.LeftX;
             var height = signatureSettings.RightY - signatureSettings.LeftY;
 
-            var g = Graphics.FromImage(new System.Drawing.Bitmap((int)width, (int)height));
-            var fontFamily = new FontFamily(string.IsNullOrEmpty(signatureSettings.FontName)
+            using var bitmap = new System.Drawing.Bitmap((int)width, (int)height);
+            using var g = Graphics.FromImage(bitmap);
+            using var fontFamily = new FontFamily(string.IsNullOrEmpty(signatureSettings.FontName)
                                                 ? FontHelper.DEFAULT_FONT_NAME
                                                 : signatureSettings.FontName);
             var testFontSize = 8; // for measuring height/width ratio
-            var font = new System.Drawing.Font(fontFamily, testFontSize);
+            using var font = new System.Drawing.Font(fontFamily, testFontSize);
             var textSize = g.MeasureString(text, font);
             var widthRatio = width / textSize.Width;
             var heightRatio = height / textSize.Height;
