@@ -318,9 +318,12 @@ public class Page : IDisposable {
     }
     SizeI size = bitmap.GetSize();
     var lockData = bitmap.LockBits();
-    Render((uint)size.width, (uint)size.height, lockData.bitmap_pixels, lockData.stride,
-        viewOrigin, viewZoom, viewRotate, clipRect, renderFlags, renderMon, renderCtx, ocContext);
-    bitmap.UnlockBits();
+    try {
+      Render((uint)size.width, (uint)size.height, lockData.bitmap_pixels, lockData.stride,
+          viewOrigin, viewZoom, viewRotate, clipRect, renderFlags, renderMon, renderCtx, ocContext);
+    } finally {
+      bitmap.UnlockBits();
+    }
   }
 
   public Bitmap DrawThumbnail(SizeI maxSize, uint backgroundColor, PDRotate viewRotate, RenderContext renderCtx, OCContext ocContext) {
