@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using SimpleInjector;
 using taldario.PDFCreator.UI.PrismHelper.Prism.SimpleInjector;
 using Xunit;
@@ -7,14 +9,16 @@ namespace Professional.Tests
     public class ProfessionalTests
     {
         [Fact]
-        public void RegisterTypeForNavigation_TheNameOrTheTypeNameResolvesTheView()
+        public void RegisterTypeForNavigation_RegistersTheViewUnderTheNameOrItsTypeName()
         {
             var container = new Container();
             container.RegisterTypeForNavigation<LicenseView>(null);
             container.RegisterTypeForNavigation<SettingsView>("Settings");
 
-            Assert.IsType<LicenseView>(container.GetNavigationTarget(nameof(LicenseView)));
-            Assert.IsType<SettingsView>(container.GetNavigationTarget("Settings"));
+            var targets = (Dictionary<string, Type>)container.ContainerScope.GetItem(typeof(SimpleInjectorExtensions));
+            Assert.Equal(typeof(LicenseView), targets[nameof(LicenseView)]);
+            Assert.Equal(typeof(SettingsView), targets["Settings"]);
+            Assert.IsType<SettingsView>(container.GetInstance(targets["Settings"]));
         }
 
         private class LicenseView

@@ -15,14 +15,6 @@ namespace taldario.PDFCreator.UI.PrismHelper.Prism.SimpleInjector
             NavigationTargets(container)[name ?? typeof(T).Name] = typeof(T);
         }
 
-        /// <summary>
-        ///     Creates the view registered for navigation under the name.
-        /// </summary>
-        public static object GetNavigationTarget(this Container container, string name)
-        {
-            return container.GetInstance(NavigationTargets(container)[name]);
-        }
-
         private static Dictionary<string, Type> NavigationTargets(Container container)
         {
             return container.ContainerScope.GetOrSetItem(typeof(SimpleInjectorExtensions), (c, key) => new Dictionary<string, Type>());
