@@ -110,20 +110,20 @@ public class TextCommand : IDisposable {
     return (cPtr == IntPtr.Zero) ? null : new TextCommand(cPtr, true);
   }
 
-  public static TextCommand ChangeHighlightColor(Document doc, CharIterator begin, CharIterator end, uint fontColor) {
-    IntPtr cPtr = pdftexteditPINVOKE.TextCommand_ChangeHighlightColor(Document.getCPtr(doc), CharIterator.getCPtr(begin), CharIterator.getCPtr(end), fontColor);
+  public static TextCommand ChangeHighlightColor(Document doc, CharIterator begin, CharIterator end, uint highlight_color) {
+    IntPtr cPtr = pdftexteditPINVOKE.TextCommand_ChangeHighlightColor(Document.getCPtr(doc), CharIterator.getCPtr(begin), CharIterator.getCPtr(end), highlight_color);
     if (pdftexteditPINVOKE.SWIGPendingException.Pending) throw pdftexteditPINVOKE.SWIGPendingException.Retrieve();
     return (cPtr == IntPtr.Zero) ? null : new TextCommand(cPtr, true);
   }
 
-  public static TextCommand ChangeStrikeoutColor(Document doc, CharIterator begin, CharIterator end, uint fontColor) {
-    IntPtr cPtr = pdftexteditPINVOKE.TextCommand_ChangeStrikeoutColor(Document.getCPtr(doc), CharIterator.getCPtr(begin), CharIterator.getCPtr(end), fontColor);
+  public static TextCommand ChangeStrikeoutColor(Document doc, CharIterator begin, CharIterator end, uint strikeout_color) {
+    IntPtr cPtr = pdftexteditPINVOKE.TextCommand_ChangeStrikeoutColor(Document.getCPtr(doc), CharIterator.getCPtr(begin), CharIterator.getCPtr(end), strikeout_color);
     if (pdftexteditPINVOKE.SWIGPendingException.Pending) throw pdftexteditPINVOKE.SWIGPendingException.Retrieve();
     return (cPtr == IntPtr.Zero) ? null : new TextCommand(cPtr, true);
   }
 
-  public static TextCommand ChangeUnderlineColor(Document doc, CharIterator begin, CharIterator end, uint fontColor) {
-    IntPtr cPtr = pdftexteditPINVOKE.TextCommand_ChangeUnderlineColor(Document.getCPtr(doc), CharIterator.getCPtr(begin), CharIterator.getCPtr(end), fontColor);
+  public static TextCommand ChangeUnderlineColor(Document doc, CharIterator begin, CharIterator end, uint underline_color) {
+    IntPtr cPtr = pdftexteditPINVOKE.TextCommand_ChangeUnderlineColor(Document.getCPtr(doc), CharIterator.getCPtr(begin), CharIterator.getCPtr(end), underline_color);
     if (pdftexteditPINVOKE.SWIGPendingException.Pending) throw pdftexteditPINVOKE.SWIGPendingException.Retrieve();
     return (cPtr == IntPtr.Zero) ? null : new TextCommand(cPtr, true);
   }
