@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Media;
 using taldario.Obsidian.Helper;
 using taldario.PDFCreator.Conversion.ActionsInterface;
@@ -156,7 +155,7 @@ namespace taldario.PDFCreator.Editions.PDFCreatorProfessional
 
         protected override Type[] GetStartupActions()
         {
-            return base.GetStartupActions().ToList().ToArray();
+            return base.GetStartupActions();
         }
 
         protected override void RegisterPdfProcessor(Container container)
