@@ -57,8 +57,8 @@ public class DocumentAssembler : global::System.IDisposable {
   }
 
   public unsafe void AddPages(Document source, uint[] pageIndexes) {
-fixed (uint* c_p_pageIndexes = pageIndexes) {        pdfcore.MarshalBuffer tmpImgData = new pdfcore.MarshalBuffer((IntPtr)c_p_pageIndexes, (uint)(pageIndexes == null ? 0 : pageIndexes.Length));
-    pdfcorePINVOKE.DocumentAssembler_AddPages__SWIG_0(swigCPtr, Document.getCPtr(source), tmpImgData);
+fixed (uint* c_p_pageIndexes = pageIndexes) {        pdfcore.MarshalBuffer pageIndexes_buffer = new pdfcore.MarshalBuffer((IntPtr)c_p_pageIndexes, (uint)(pageIndexes == null ? 0 : pageIndexes.Length));
+    pdfcorePINVOKE.DocumentAssembler_AddPages__SWIG_0(swigCPtr, Document.getCPtr(source), pageIndexes_buffer);
     if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
     
 }
