@@ -76,8 +76,8 @@ public class Function : global::System.IDisposable {
   }
 
   unsafe public float[] Execute(ReadOnlySpan<float> inputs) {
-    fixed(float *inputs_span = &inputs.GetPinnableReference()) {
-      pdfcore.MarshalBuffer inputs_marshalBuffer = new pdfcore.MarshalBuffer((IntPtr)inputs_span, (uint)inputs.Length);
+    fixed(float *inputs_ptr = &inputs.GetPinnableReference()) {
+      pdfcore.MarshalBuffer inputs_marshalBuffer = new pdfcore.MarshalBuffer((IntPtr)inputs_ptr, (uint)inputs.Length);
       var ret = pdfcorePINVOKE.Function_Execute(swigCPtr, inputs_marshalBuffer);
       if (pdfcorePINVOKE.SWIGPendingException.Pending) throw pdfcorePINVOKE.SWIGPendingException.Retrieve();
       return pdfcorePINVOKE.SWIG_vector_floats_out_to_array(ret);
