@@ -330,7 +330,7 @@ public class Page : IDisposable {
     RectF devPageBox = GetDevSpacePageBox(1.0f, viewRotate);
     float xScale = maxSize.width / devPageBox.GetWidth();
     float yScale = maxSize.height / devPageBox.GetHeight();
-    float zoom = (float)Math.Min(xScale, yScale);
+    float zoom = Math.Min(xScale, yScale);
     int thumbWidth = (int)Math.Ceiling(devPageBox.GetWidth() * zoom);
     int thumbHeight = (int)Math.Ceiling(devPageBox.GetHeight() * zoom);
     Bitmap thumbBitmap = new Bitmap(new SizeI(thumbWidth, thumbHeight), Bitmap.PixelFormat.ARGB8p,
