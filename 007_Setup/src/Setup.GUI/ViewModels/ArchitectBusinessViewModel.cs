@@ -17,7 +17,7 @@ public class ArchitectBusinessViewModel
 {
     private static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
-    private readonly IPdfArchitectHelper _pdfArchitectInstallerHelper;
+    private readonly IPdfArchitectHelper _pdfArchitectHelper;
     private readonly IEditionProperties _editionProperties;
     private readonly TaskCompletionSource<object> _taskCompletionSource = new();
 
@@ -33,7 +33,7 @@ public class ArchitectBusinessViewModel
         IEditionProperties editionProperties, ShowLicenseCommand showLicenseCommand)
         : base(translationUpdater)
     {
-        _pdfArchitectInstallerHelper = pdfArchitectHelper;
+        _pdfArchitectHelper = pdfArchitectHelper;
         _editionProperties = editionProperties;
 
         ShowLicenseCommand = showLicenseCommand.ToExclusive(_commandLock);
@@ -58,7 +58,7 @@ public class ArchitectBusinessViewModel
         if (_editionProperties.OfferPdfArchitect is PdfArchitectOfferOptions.Override or PdfArchitectOfferOptions.No)
             return false;
 
-        if (_pdfArchitectInstallerHelper.IsLatestVersionIsInstalled())
+        if (_pdfArchitectHelper.IsLatestVersionIsInstalled())
             return false;
 
         if (context.UserInput.UserOpenedAdvancedSettings)

@@ -28,10 +28,10 @@ public class ErrorViewModel
     private readonly TaskCompletionSource<object> _taskCompletionSource = new();
 
     public ErrorViewModel(ITranslationUpdater translationUpdater, ISetupRunner setupRunner,
-        IUrlOpenCommand urlUrlOpenCommand) : base(translationUpdater)
+        IUrlOpenCommand urlOpenCommand) : base(translationUpdater)
     {
         _setupRunner = setupRunner;
-        UrlOpenCommand = urlUrlOpenCommand;
+        UrlOpenCommand = urlOpenCommand;
 
         CloseCommand = new DelegateCommand(o =>
         {

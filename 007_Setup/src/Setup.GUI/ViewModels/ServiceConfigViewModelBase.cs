@@ -127,12 +127,12 @@ namespace taldario.PDFCreator.Setup.GUI.ViewModels
 
         private void SelectUser(object obj)
         {
-            var buildingConfigResult = _directoryObjectPicker.InvokePickUser();
+            var pickUserResult = _directoryObjectPicker.InvokePickUser();
 
-            if (!buildingConfigResult.Success)
+            if (!pickUserResult.Success)
                 return;
 
-            Username = buildingConfigResult.Name;
+            Username = pickUserResult.Name;
         }
 
         public event EventHandler ClosingRequest;
