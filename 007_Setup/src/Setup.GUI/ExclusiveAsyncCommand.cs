@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using System.Windows.Input;
 using taldario.Obsidian;
 
 namespace taldario.PDFCreator.Setup.GUI
@@ -67,7 +66,7 @@ namespace taldario.PDFCreator.Setup.GUI
     {
         public static ExclusiveAsyncCommand ToExclusive(this IAsyncCommand command, Lock commandLock)
         {
-            return new ExclusiveAsyncCommand(command.ExecuteAsync, ((ICommand)command).CanExecute, commandLock);
+            return new ExclusiveAsyncCommand(command.ExecuteAsync, command.CanExecute, commandLock);
         }
     }
 }
