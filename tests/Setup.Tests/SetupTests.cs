@@ -214,7 +214,7 @@ namespace Setup.Tests
             public Version InstalledVersion;
 
             public Version GetInstalledPdfArchitectVersion() => null;
-            public bool IsLatestVersionIsInstalled() => false;
+            public bool IsLatestVersionInstalled() => false;
 
             public ExitReason CheckCondition(bool isInteractive, SetupWorkflowContext context)
             {

@@ -58,7 +58,7 @@ public class ArchitectBusinessViewModel
         if (_editionProperties.OfferPdfArchitect is PdfArchitectOfferOptions.Override or PdfArchitectOfferOptions.No)
             return false;
 
-        if (_pdfArchitectHelper.IsLatestVersionIsInstalled())
+        if (_pdfArchitectHelper.IsLatestVersionInstalled())
             return false;
 
         if (context.UserInput.UserOpenedAdvancedSettings)

@@ -58,7 +58,7 @@ public class ArchitectSecondChanceViewModel
             return false;
 
         return !context.UserInput.PdfArchitectIsSelected
-               && !_pdfArchitectHelper.IsLatestVersionIsInstalled();
+               && !_pdfArchitectHelper.IsLatestVersionInstalled();
     }
 
     public event EventHandler ClosingRequest;

@@ -77,7 +77,7 @@ namespace taldario.PDFCreator.Setup.GUI.ViewModels
 
         public bool ExpandAdvancedOptions { get; set; }
 
-        public bool ShowPdfArchitect => (_editionProperties.OfferPdfArchitect == PdfArchitectOfferOptions.IfPDFCreatorIsInstalled) && !_architectHelper.IsLatestVersionIsInstalled();
+        public bool ShowPdfArchitect => (_editionProperties.OfferPdfArchitect == PdfArchitectOfferOptions.IfPDFCreatorIsInstalled) && !_architectHelper.IsLatestVersionInstalled();
 
         public bool ShowImages2Pdf => _editionProperties.OfferImages2Pdf;
 
@@ -113,7 +113,7 @@ namespace taldario.PDFCreator.Setup.GUI.ViewModels
             get
             {
                 if (_editionProperties.OfferPdfArchitect == PdfArchitectOfferOptions.Never
-                    || _architectHelper.IsLatestVersionIsInstalled()
+                    || _architectHelper.IsLatestVersionInstalled()
                     || (PdfArchitectIsSelected == false))
                     return Translation.FormatInstallInfo(_editionProperties.ProductName);
                 else

@@ -8,7 +8,7 @@ namespace taldario.PDFCreator.Setup.Shared.Interfaces
     {
         Version GetInstalledPdfArchitectVersion();
 
-        bool IsLatestVersionIsInstalled();
+        bool IsLatestVersionInstalled();
     }
 
     public class PdfArchitectHelper : IPdfArchitectHelper
@@ -40,7 +40,7 @@ namespace taldario.PDFCreator.Setup.Shared.Interfaces
             return new Version(0, 0);
         }
 
-        public bool IsLatestVersionIsInstalled()
+        public bool IsLatestVersionInstalled()
         {
             return GetInstalledPdfArchitectVersion().Major >= 10;
         }
