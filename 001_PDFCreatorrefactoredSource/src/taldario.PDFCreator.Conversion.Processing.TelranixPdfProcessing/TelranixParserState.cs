@@ -119,13 +119,13 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
 
         private void UpdateAffectedFragmentIndexes(IList<TokenAffectedFragmentIndex> affectedFragmentIndexes)
         {
-            var newTtaffectedFragmentIndex = new TokenAffectedFragmentIndex
+            var newAffectedFragmentIndex = new TokenAffectedFragmentIndex
             {
                 TextElementIndex = _contentElementIndex,
                 TextRunIndex = CurrentCharacter.TextFragmentIndex
             };
-            if (!affectedFragmentIndexes.Contains(newTtaffectedFragmentIndex, new TokenAffectedFragmentIndexComparer()))
-                affectedFragmentIndexes.Add(newTtaffectedFragmentIndex);
+            if (!affectedFragmentIndexes.Contains(newAffectedFragmentIndex, new TokenAffectedFragmentIndexComparer()))
+                affectedFragmentIndexes.Add(newAffectedFragmentIndex);
         }
 
         public int GetNumberOfConsumedCharacters()
