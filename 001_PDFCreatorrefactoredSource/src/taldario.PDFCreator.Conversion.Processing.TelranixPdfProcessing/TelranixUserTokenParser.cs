@@ -332,9 +332,9 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
             }
 
             bool charIsOnNewLine = Math.Abs(currentCharacterPosition.BottomLeft.Y - firstCharacterPosition.BottomLeft.Y) > heuristic;
-            bool charIsRightToTheFirstCharacter = currentCharacterPosition.BottomLeft.X < firstCharacterPosition.BottomLeft.X;
+            bool charIsLeftOfTheFirstCharacter = currentCharacterPosition.BottomLeft.X < firstCharacterPosition.BottomLeft.X;
 
-            return charIsOnNewLine || charIsRightToTheFirstCharacter;
+            return charIsOnNewLine || charIsLeftOfTheFirstCharacter;
         }
 
     }
