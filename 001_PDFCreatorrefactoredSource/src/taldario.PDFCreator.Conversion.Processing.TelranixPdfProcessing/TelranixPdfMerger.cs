@@ -61,8 +61,8 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                     var startPageNumber = position == MergeMode.Prepend ? 0 : document.GetNumPages();
 
                     var numPages = doc.GetNumPages();
-                    var intArray = Enumerable.Range(0, (int) numPages).Select(i => (uint) i).ToArray();
-                    document.InsertPages(startPageNumber, doc, intArray, CancellationToken.None);
+                    var sourcePageIndexes = Enumerable.Range(0, (int) numPages).Select(i => (uint) i).ToArray();
+                    document.InsertPages(startPageNumber, doc, sourcePageIndexes, CancellationToken.None);
                 }
             }
         }
