@@ -140,9 +140,8 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
         {
             DocumentContext documentContext = new DocumentContext();
             documentContext.OriginalFileName = targetPdf;
-            string originalPath = targetPdf;
-            documentContext.TempFileName = AddTailToFile(originalPath, Guid.NewGuid().ToString());
-            File.Move(originalPath, documentContext.TempFileName);
+            documentContext.TempFileName = AddTailToFile(targetPdf, Guid.NewGuid().ToString());
+            File.Move(targetPdf, documentContext.TempFileName);
 
             try
             {
