@@ -254,7 +254,7 @@ namespace taldario.PDFCreator.Conversion.Processing.TelranixPdfProcessing
                     {
                         var rotationAngle = pageMapping.RotationAngle % 360;
 
-                        PDRotate rotateSettings = 0;
+                        PDRotate rotateSettings = PDRotate.Rotate0;
                         switch (rotationAngle)
                         {
                             case 0: rotateSettings = PDRotate.Rotate0; break;
